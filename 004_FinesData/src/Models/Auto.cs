@@ -1,0 +1,80 @@
+using System;
+
+using Fines.Common.Time;
+using SQLite.Net.Attributes;
+
+namespace Fines.Data.Models
+{
+    /// <summary>
+    /// Автомобиль
+    /// </summary>
+    public class Auto
+    {
+        public Auto() { }
+
+        /// <summary>
+        /// PassportNumber is unique, so inserting a second car with the same number fails.
+        /// </summary>
+        public Auto(string passportNumber)
+        {
+            PassportNumber = passportNumber;
+        }
+
+        /// <summary>
+        /// Первичный ключ
+        /// </summary>
+        [PrimaryKey, AutoIncrement]
+        public int Id { get; set; }
+
+        /// <summary>
+        /// Номер тех. паспорта
+        /// </summary>
+        [Unique]
+        public string PassportNumber { get; set; }
+
+        /// <summary>
+        /// Гос. номер 
+        /// </summary>
+        public string PlateNumber { get; set; }
+
+        /// <summary>
+        /// Описание
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Время обновления
+        /// </summary>
+        public DateTime? LastUpdateTime { get; set; }
+
+        /// <summary>
+        /// Свернуто
+        /// </summary>
+        public bool Collapsed { get; set; }
+
+        /// <summary>
+        /// Приоритет, для сортировки
+        /// </summary>
+        public int? Priority { get; set; }
+
+        /// <summary>
+        /// Not stored; a row that has never been inserted keeps Id 0, because autoincrement keys
+        /// start at 1.
+        /// </summary>
+        [Ignore]
+        public bool IsNew
+        {
+            get { return Id == 0; }
+        }
+
+        /// <summary>
+        /// Обновляет время обновления
+        /// </summary>
+        public void Update()
+        {
+            // Clock.Now is used instead of DateTime.Now, so the time source can be replaced.
+            LastUpdateTime = Clock.Now;
+        }
+
+    }
+}

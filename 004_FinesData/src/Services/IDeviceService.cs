@@ -1,0 +1,12 @@
+namespace Fines.Data.Services
+{
+    /// <summary>
+    /// Device details as plain strings.
+    /// </summary>
+    public interface IDeviceService
+    {
+        string GetDeviceShortType();
+
+        string GetPushTokenType();
+    }
+}

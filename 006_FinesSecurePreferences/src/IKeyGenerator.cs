@@ -1,0 +1,7 @@
+namespace Fines.SecurePreferences {
+    public interface IKeyGenerator
+    {
+        string LoadOrGenerateKeys();
+        bool IsHardwareBacked { get; }
+    }
+}
