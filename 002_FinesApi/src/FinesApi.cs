@@ -27,7 +27,11 @@ namespace Fines.Api
             _device = device;
         }
 
-        private const string ApiRoot = "https://fines-service.example/api/2/";
+        /// <summary>
+        /// The service's root address: a setting that the phone stand-in and the tests point at the
+        /// local FinesService.
+        /// </summary>
+        public static string ApiRoot { get; set; } = Fines.Common.Clients.Api.ApiEndpoints.DefaultRoot;
 
 		public async Task<Fine[]> GetFinesAsync()
 		{

@@ -1,44 +1,42 @@
 using System;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Platform;
-using SQLite.Net;
-using SQLite.Net.Interop;
+using SQLite;
+
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Linq.Expressions;
 using Fines.Data.Migrations;
 using Fines.Data.Services;
-using SQLite.Net.Async;
+
 
 
 namespace Fines.Data
 {
     /// <summary>
-    /// Static holder for the database path, platform and one shared locked connection. Initialize
-    /// must run before Get, since Get reads the path and platform it sets.
+    /// Static holder for the database path and one shared locked connection. Initialize must run
+    /// before Get, since Get reads the path it sets.
     /// </summary>
     public class Db
     {
         static string _dbPath;
-        static ISQLitePlatform _sqlPlatform;
         readonly static object SharedConnectionLock = new object();
         static SQLiteConnectionWithLock _currentConnection;
         static int _connectionUsers;
 
         /// <summary>
-        /// Resolves the file path and platform, then brings the schema up to date before any shared
+        /// Resolves the file path, then brings the schema up to date before any shared
         /// connection is handed out.
         /// </summary>
         public static void Initialize()
         {
             _dbPath = Mvx.Resolve<IStorageService>().GetDatabaseFilePath();
-            _sqlPlatform = Mvx.Resolve<ISQLitePlatform>();
             // The migrator opens and disposes a fresh plain connection for each step instead of
             // using the shared one.
             var migrator = new Migrator(() =>
             {
-                return new SQLiteConnection(_sqlPlatform, _dbPath);
+                return new SQLiteConnection(_dbPath, false);
             });
 
             migrator.MigrateToLatest();
@@ -57,7 +55,7 @@ namespace Fines.Data
                 if (_currentConnection == null)
                 {
                     var connectionString = new SQLiteConnectionString(_dbPath, false);
-                    _currentConnection = new SQLiteConnectionWithLock(_sqlPlatform, connectionString);
+                    _currentConnection = new SQLiteConnectionWithLock(connectionString);
                     _connectionUsers = 1;
                 }
                 else
@@ -95,20 +93,28 @@ namespace Fines.Data
 
 
         /// <summary>
-        /// Per-caller handle over the shared connection; every data method forwards to one async
-        /// connection bound to it.
+        /// Per-caller handle over the shared connection; every data method runs on a pool thread
+        /// with the connection's lock held.
         /// </summary>
         class DbConnection : ISqlConnection, IDisposable
         {
-            private readonly SQLiteAsyncConnection _asyncConnection;
+            private readonly SQLiteConnectionWithLock _connection;
 
             private bool _disposed;
 
             public DbConnection(SQLiteConnectionWithLock connection)
             {
-                // The factory always returns the same shared connection, so these calls never open
-                // their own.
-                _asyncConnection = new SQLiteAsyncConnection(() => connection);
+                // Every call runs on this shared connection, so none opens its own.
+                _connection = connection;
+            }
+
+            private Task<T> Run<T>(Func<SQLiteConnection, T> action)
+            {
+                return Task.Run(() =>
+                {
+                    using (_connection.Lock())
+                        return action(_connection);
+                });
             }
 
             public void Dispose()
@@ -124,87 +130,87 @@ namespace Fines.Data
 
             public Task<int> InsertAsync(object item)
             {
-                return _asyncConnection.InsertAsync(item);
+                return Run(c => c.Insert(item));
             }
 
             public Task<int> UpdateAsync(object item)
             {
-                return _asyncConnection.UpdateAsync(item);
+                return Run(c => c.Update(item));
             }
 
             public Task<int> InsertOrReplaceAsync(object item)
             {
-                return _asyncConnection.InsertOrReplaceAsync(item);
+                return Run(c => c.InsertOrReplace(item));
             }
 
             public Task<int> DeleteAsync(object item)
             {
-                return _asyncConnection.DeleteAsync(item);
+                return Run(c => c.Delete(item));
             }
 
             public Task<int> DeleteAllAsync<T>()
             {
-                return _asyncConnection.DeleteAllAsync<T>();
+                return Run(c => c.DeleteAll<T>());
             }
 
             public Task<int> DeleteAsync<T>(object pk)
             {
-                return _asyncConnection.DeleteAsync<T>(pk);
+                return Run(c => c.Delete<T>(pk));
             }
 
             public Task<T> GetAsync<T>(object pk) where T : class, new()
             {
-                return _asyncConnection.GetAsync<T>(pk);
+                return Run(c => c.Get<T>(pk));
             }
 
             public Task<T> FindAsync<T>(object pk) where T : class, new()
             {
-                return _asyncConnection.FindAsync<T>(pk);
+                return Run(c => c.Find<T>(pk));
             }
 
             public Task<T> GetAsync<T>(Expression<Func<T, bool>> predicate) where T : class, new()
             {
-                return _asyncConnection.GetAsync<T>(predicate);
+                return Run(c => c.Get(predicate));
             }
 
             public Task<T> FindAsync<T>(Expression<Func<T, bool>> predicate) where T : class, new()
             {
-                return _asyncConnection.FindAsync(predicate);
+                return Run(c => c.Find(predicate));
             }
 
             public Task<int> ExecuteAsync(string query, params object[] args)
             {
-                return _asyncConnection.ExecuteAsync(query, args);
+                return Run(c => c.Execute(query, args));
             }
 
             public Task<int> InsertAllAsync(IEnumerable items)
             {
-                return _asyncConnection.InsertAllAsync(items);
+                return Run(c => c.InsertAll(items));
             }
 
             public Task<int> InsertOrReplaceAllAsync(IEnumerable items)
             {
-                return _asyncConnection.InsertOrReplaceAllAsync(items);
+                return Run(c => c.InsertAll(items, "OR REPLACE"));
             }
 
             public Task RunInTransactionAsync(Action<SQLiteConnection> action)
             {
-                return _asyncConnection.RunInTransactionAsync(action);
+                return Run(c => { c.RunInTransaction(() => action(c)); return 0; });
             }
 
             public AsyncTableQuery<T> Table<T>() where T : class, new()
             {
-                return _asyncConnection.Table<T>();
+                return new AsyncTableQuery<T>(_connection.Table<T>());
             }
 
             public Task<T> ExecuteScalarAsync<T>(string sql, params object[] args)
             {
-                return _asyncConnection.ExecuteScalarAsync<T>(sql, args);
+                return Run(c => c.ExecuteScalar<T>(sql, args));
             }
 
             public Task<List<T>> QueryAsync<T>(string sql, params object[] args) where T : class, new()
             {
-                return _asyncConnection.QueryAsync<T>(sql, args);
+                return Run(c => c.Query<T>(sql, args));
             }
         }
     }

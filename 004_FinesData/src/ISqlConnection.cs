@@ -3,9 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using SQLite.Net;
+using SQLite;
 
-using SQLite.Net.Async;
+
 
 namespace Fines.Data
 {

@@ -5,8 +5,7 @@ using System.Reflection;
 using Fines.Common.Extensions;
 using Fines.Data.Migrations;
 using MvvmCross.Platform;
-using SQLite.Net;
-using SQLite.Net.Attributes;
+using SQLite;
 using MvvmCross.Platform.Platform;
 
 namespace Fines.Data

@@ -1,6 +1,6 @@
 using System;
 
-using SQLite.Net;
+using SQLite;
 
 namespace Fines.Data.Migrations
 {

@@ -2,7 +2,7 @@ using System;
 
 using Fines.Common.Time;
 
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace Fines.Data.Models
 {

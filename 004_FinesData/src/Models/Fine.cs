@@ -6,7 +6,7 @@ using Fines.Common.Domain;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace Fines.Data.Models
 {

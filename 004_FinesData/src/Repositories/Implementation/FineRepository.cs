@@ -9,8 +9,8 @@ using Fines.Data.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using SQLite.Net;
-using SQLite.Net.Async;
+using SQLite;
+
 
 namespace Fines.Data.Repositories.Implementation
 {
