@@ -204,7 +204,7 @@ namespace Com.Dalnonix.Integration
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The list wraps the Java object without taking ownership, because the caller owns the
 			// local reference passed into the callback.
-			global::System.Collections.Generic.IList<global::Com.Dalnonix.DalnonixExperimentData> p1 = global::Android.Runtime.JavaList<global::Com.Dalnonix.DalnonixExperimentData>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::Com.Dalnonix.Integration.DalnonixExperimentData> p1 = global::Android.Runtime.JavaList<global::Com.Dalnonix.Integration.DalnonixExperimentData>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.SendGoalTriggeredEvent (p0, p1);
 		}
 #pragma warning restore 0169
@@ -215,14 +215,14 @@ namespace Com.Dalnonix.Integration
 		/// reference.
 		/// </summary>
 		[Register ("sendGoalTriggeredEvent", "(Ljava/lang/String;Ljava/util/List;)V", "GetSendGoalTriggeredEvent_Ljava_lang_String_Ljava_util_List_Handler")]
-		public virtual unsafe void SendGoalTriggeredEvent (string p0, global::System.Collections.Generic.IList<global::Com.Dalnonix.DalnonixExperimentData> p1)
+		public virtual unsafe void SendGoalTriggeredEvent (string p0, global::System.Collections.Generic.IList<global::Com.Dalnonix.Integration.DalnonixExperimentData> p1)
 		{
 			if (id_sendGoalTriggeredEvent_Ljava_lang_String_Ljava_util_List_ == IntPtr.Zero)
 				id_sendGoalTriggeredEvent_Ljava_lang_String_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "sendGoalTriggeredEvent", "(Ljava/lang/String;Ljava/util/List;)V");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			// Converts the managed list into a new local Java list reference, which this method
 			// owns and releases below.
-			IntPtr native_p1 = global::Android.Runtime.JavaList<global::Com.Dalnonix.DalnonixExperimentData>.ToLocalJniHandle (p1);
+			IntPtr native_p1 = global::Android.Runtime.JavaList<global::Com.Dalnonix.Integration.DalnonixExperimentData>.ToLocalJniHandle (p1);
 			try {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (native_p0);

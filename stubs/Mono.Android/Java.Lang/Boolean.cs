@@ -1,0 +1,7 @@
+// Android stand-in: java.lang.Boolean, a type only.
+namespace Java.Lang
+{
+    public sealed class Boolean : Object
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Android stand-in: java.lang.Integer, a type only.
+namespace Java.Lang
+{
+    public sealed class Integer : Object
+    {
+    }
+}
