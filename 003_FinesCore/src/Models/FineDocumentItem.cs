@@ -42,7 +42,7 @@ namespace Fines.Core.Models
             {
                 _status = value;
                 // Loading is not treated as an error even though it is not OK.
-                IsError = _status != FineDocumentStatus.OK && _status != FineDocumentStatus.Loading;
+                IsError = _status != FineDocumentStatus.Normal && _status != FineDocumentStatus.Loading;
                 // Text and icon are set in the setter, so changing Status is the only way to
                 // update them.
                 ErrorText = GetErrorText(_status);
@@ -77,7 +77,7 @@ namespace Fines.Core.Models
                 // status is OK; errors and loading show an empty circle.
                 if (!HasFines)
                 {
-                    if (_notPaidPresence && Status == FineDocumentStatus.OK)
+                    if (_notPaidPresence && Status == FineDocumentStatus.Normal)
                     {
                         return "green_circle.png";
                     }

@@ -113,7 +113,7 @@ namespace Fines.Core.Services
                 }
                 catch (Exception)
                 {
-                    apiError = ApiError.Unknown;
+                    apiError = ApiError.UnknownError;
                 }
 
                 // docs is null when the database read itself failed, and then no per-document

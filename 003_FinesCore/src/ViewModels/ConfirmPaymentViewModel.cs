@@ -19,7 +19,7 @@ using MvvmCross.Core.ViewModels;
 
 namespace Fines.Core.ViewModels
 {
-    public class ConfirmPaymentViewModel : LoadingViewModel, ISkipForNavigation
+    public partial class ConfirmPaymentViewModel : LoadingViewModel, ISkipForNavigation
     {
         private readonly IFinesApi _finesApi;
         private readonly IUserInteraction _userInteraction;
@@ -96,7 +96,7 @@ namespace Fines.Core.ViewModels
                     var transactionState = await _finesApi.GetTransactionStateAsync(_transactionId);
                     var state = transactionState;
 
-                    if (state.State == TransactionState.Confirmed)
+                    if (state.State == TransactionState.ReadyToPay)
                     {
                         FeeAmount = state.FeeAmount;
                         DiscountAmount = state.DiscountAmount;
@@ -150,7 +150,7 @@ namespace Fines.Core.ViewModels
                     // The stopwatch starts before the first 1 s wait, so the 5 minute limit covers
                     // the whole check. With 3 s between polls that is roughly a hundred requests
                     // at most, fewer when requests are slow.
-                    if (state.State == TransactionState.CreationError || sw.Elapsed > TimeSpan.FromMinutes(5))
+                    if (state.State == TransactionState.NotAvailableToPay || sw.Elapsed > TimeSpan.FromMinutes(5))
                     {
                         Tracker.LogEvent("Pay.NotReadyToPayError");
 
@@ -179,7 +179,7 @@ namespace Fines.Core.ViewModels
 
                 switch (ex.ApiError)
                 {
-                    case ApiError.NoNetwork:
+                    case ApiError.NetworkError:
                         errorMessage = Tuple.Create("Нет доступа к сети", "Нет подключения к интернет. Пожалуйста, повторите попытку когда сеть будет доступна");
                         break;
                     default:
@@ -350,8 +350,8 @@ namespace Fines.Core.ViewModels
 
             ShowViewModel<HtmlContentViewModel>(new
             {
-                header = "Соглашение",
-                url = "https://payments.example/content/agreement.html"
+                title = "Соглашение",
+                contentUrl = "https://payments.example/content/agreement.html"
             });
         }
 

@@ -127,7 +127,7 @@ namespace Fines.Core.ViewModels
                 Tracker.LogEvent("CustomFine.Error", new Dictionary<string, object> { { "Error", ex.ApiError } });
                 switch (ex.ApiError)
 		        {
-		            case ApiError.InternetNotAvailable:
+		            case ApiError.NetworkError:
 		                errorMessage = Tuple.Create("Нет доступа к сети",
 		                    "Нет подключения к интернет. Пожалуйста, повторите попытку когда сеть будет доступна");
                         break;

@@ -35,7 +35,7 @@ namespace Fines.Core.ViewModels
             }
 
             Tracker.LogEvent("Init.SetAutoNumber");
-            ShowViewModel<EnterFirstAutoPassportViewModel>(new { number = ValidatedNumber});
+            ShowViewModel<EnterFirstAutoPassportViewModel>(new { autoPlateNumber = ValidatedNumber});
         }
 
         protected override async void DoSkipCommand()

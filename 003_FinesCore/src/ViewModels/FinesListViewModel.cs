@@ -18,6 +18,7 @@ using MvvmCross.Platform;
 using MvvmCross.Plugins.Messenger;
 using Auto = Fines.Data.Models.Auto;
 using Driver = Fines.Data.Models.Driver;
+using DocumentType = Fines.Core.Models.DocumentType;
 
 namespace Fines.Core.ViewModels
 {
@@ -241,11 +242,11 @@ namespace Fines.Core.ViewModels
         {
             switch (apiError)
             {
-                case ApiError.ServiceDown:
+                case ApiError.FinesGatewayNotAvailable:
                     return FineDocumentStatus.FinesNotAvailableError;
                 case ApiError.NetworkError:
                     return FineDocumentStatus.NetworkError;
-                case ApiError.Other:
+                case ApiError.UnknownError:
                 default:
                     return FineDocumentStatus.UnknownError;
             }
@@ -305,8 +306,8 @@ namespace Fines.Core.ViewModels
                 var autoNumber = auto.PassportNumber;
 
                 // A null LastUpdateTime means the document has never been updated, so the group
-                // shows Updating. The source strings only tag the Pay.Init analytics event.
-                var item = new FineDocumentItem(DocumentType.Auto, auto.Id, GetAutoName(auto), auto.Collapsed, auto.LastUpdateTime == null ? FineDocumentStatus.Updating : FineDocumentStatus.Normal, ShowingNotPaid,
+                // shows Loading. The source strings only tag the Pay.Init analytics event.
+                var item = new FineDocumentItem(DocumentType.Auto, auto.Id, GetAutoName(auto), auto.Collapsed, auto.LastUpdateTime == null ? FineDocumentStatus.Loading : FineDocumentStatus.Normal, ShowingNotPaid,
                     fineIds => DoPayCommand(fineIds, "Auto"));
 
                 // Sorted newest first by Date, although each item displays OffenceDate when it has
@@ -373,7 +374,7 @@ namespace Fines.Core.ViewModels
                 var licenseNumber = driver.LicenseNumber;
 
                 var item = new FineDocumentItem(DocumentType.Driver, driver.Id, GetDriverName(driver), driver.Collapsed,
-                    driver.LastUpdateTime == null ? FineDocumentStatus.Updating : FineDocumentStatus.Normal, ShowingNotPaid,
+                    driver.LastUpdateTime == null ? FineDocumentStatus.Loading : FineDocumentStatus.Normal, ShowingNotPaid,
                     fineIds => DoPayCommand(fineIds, "Driver"));
 
                 var driverFines = fines.Where(f => f.DriverLicenseNumber == licenseNumber).OrderByDescending(f => f.Date).ToList();

@@ -96,7 +96,7 @@ namespace Fines.Core.ViewModels
 				
 				switch (ex.ApiError)
 				{
-					case ApiError.NoInternetConnection:
+					case ApiError.NetworkError:
 						errorMessage = Tuple.Create("Нет доступа к сети",
 							"Нет подключения к интернет. Пожалуйста, повторите попытку когда сеть будет доступна");
 						break;

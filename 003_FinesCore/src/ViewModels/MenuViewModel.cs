@@ -61,7 +61,7 @@ namespace Fines.Core.ViewModels
 					// _menuPosition records the last opened item so SetMenuPosition can restore
 					// the highlight when a later action opens nothing.
 					_menuPosition = 1;
-					ShowRootViewModel<FinesListViewModel>("UnPaid", new { status = FineStatus.UnPaid }); 
+					ShowRootViewModel<FinesListViewModel>("UnPaid", new { status = FineStatus.NotPaid }); 
 				})),
 				new MenuItem("Оплаченные", "menu_paid.png", new MvxCommand(() => {
 					_menuPosition = 2;
@@ -97,7 +97,7 @@ namespace Fines.Core.ViewModels
 		{
 			// This sets the previous key to "UnPaid", so a first tap on "Неоплаченные" only hides
 			// the menu.
-			ShowRootViewModel<FinesListViewModel>("UnPaid", new { status = FineStatus.UnPaid });
+			ShowRootViewModel<FinesListViewModel>("UnPaid", new { status = FineStatus.NotPaid });
 			await UpdateFineCounts();
 		}
 
@@ -182,7 +182,7 @@ namespace Fines.Core.ViewModels
 		{
 			// The indexes depend on the constructor order: "Штрафы" is section 0, with unpaid as
 			// item 0 and paid as item 1. Reordering the menu breaks these badges.
-			Root[0][0].Badge = await _fineRepository.GetFinesCount(FineStatus.UnPaid);
+			Root[0][0].Badge = await _fineRepository.GetFinesCount(FineStatus.NotPaid);
 			Root[0][1].Badge = await _fineRepository.GetFinesCount(FineStatus.Paid);
 			RaisePropertyChanged(() => Root);
 		}

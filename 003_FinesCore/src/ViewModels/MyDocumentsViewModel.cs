@@ -56,6 +56,8 @@ namespace Fines.Core.ViewModels
         }
 
 
+        public string Title { get; set; }
+
         private DocumentsContainer _documents;
 
         public DocumentsContainer Documents
@@ -91,7 +93,7 @@ namespace Fines.Core.ViewModels
             else
             {
                 var driver = (Driver)document;
-                ShowViewModel<EditDriverViewModel>(new { driverId = driver.Id });
+                ShowViewModel<EditDriverViewModel>(new { id = driver.Id });
             }
         }
 

@@ -142,7 +142,7 @@ namespace Fines.Core.ViewModels
                     {TrackerEvents.Parameters.Error, apiException.ApiError}
                 });
 
-                if (apiException.ApiError == ApiError.Exception)
+                if (apiException.ApiError == ApiError.NetworkError)
                 {
                     errorMessage = Tuple.Create("Нет доступа к сети", "Нет подключения к интернет. Пожалуйста, повторите попытку когда сеть будет доступна");
                 }
@@ -192,7 +192,7 @@ namespace Fines.Core.ViewModels
                 try
                 {
                     var state = await _finesApi.GetTransactionPayStateAsync(_transactionId);
-                    if (state.State == TransactionPayState.Success)
+                    if (state.State == TransactionPayState.Paid)
                     {
                         await CompleteTransaction();
                         // The card-confirm screen appears only when card storing is allowed and an
@@ -209,7 +209,7 @@ namespace Fines.Core.ViewModels
                         }
                         
                     }
-                    else if (state.State == TransactionPayState.Fail)
+                    else if (state.State == TransactionPayState.Error)
                     {
                         if (state.PersistentCardError)
                         {

@@ -11,7 +11,7 @@ namespace Fines.Core.ViewModels
     /// Tour shown after an app update; which pages appear depends on the tour version the user last
     /// completed.
     /// </summary>
-    public class WalkthroughUpdateViewModel : WalkthroughViewModelBase
+    public partial class WalkthroughUpdateViewModel : WalkthroughViewModelBase
     {
         private readonly IPushNotificationRegistrar _pnRegistrar;
         private readonly IStorageService _storageService;
