@@ -10,7 +10,7 @@ namespace Fines.Common.Domain
     /// </summary>
     public static class StatementUtil
     {
-        const string Letters = "АВЕКМНОРСТУХ";
+        const string Letters = NumberFormatter.Letters;
 
         // 77АА1234567: region, series, seven digits, as printed on a paper statement.
         static readonly Regex PaperStatement = new Regex("^(\\d{2})([" + Letters + "])([" + Letters + "])(\\d{7})$");

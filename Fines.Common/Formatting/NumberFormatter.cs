@@ -11,7 +11,7 @@ namespace Fines.Common.Formatting
     /// </summary>
     public static class NumberFormatter
     {
-        const string Letters = "АВЕКМНОРСТУХ";
+        internal const string Letters = "АВЕКМНОРСТУХ";
         const string LatinLookAlikes = "ABEKMHOPCTYX";
 
         // А123ВС77 or А123ВС777 for a car, 1234АВ77 for a motorcycle.
