@@ -212,7 +212,8 @@ namespace Fines.SecurePreferences
 
             public ISharedPreferencesEditor Clear()
             {
-                return _delegateEditor.Clear();
+                _delegateEditor.Clear();
+                return this;
             }
 
             public bool Commit()
@@ -258,7 +259,8 @@ namespace Fines.SecurePreferences
 
             public ISharedPreferencesEditor Remove(string key)
             {
-                return _delegateEditor.Remove(_preferences.EncryptKey(key));
+                _delegateEditor.Remove(_preferences.EncryptKey(key));
+                return this;
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Fines.Droid.Converters
             // Same grey as the default, so a new fine with a discount is not told apart by colour.
             var mHasDiscountColor = Color.Rgb(114, 114, 114);
 
-            if (f.Status == FineStatus.New)
+            if (f.Status == FineStatus.NotPaid)
             {
                 if (f.IsOutOfDate)
                 {
@@ -45,7 +45,7 @@ namespace Fines.Droid.Converters
             }
 
             // Reached by new fines with no overdue flag, no discount and no days left, and by
-            // every status other than New or Paid.
+            // every status other than NotPaid or Paid.
             return mDefaultColor;
         }
     }

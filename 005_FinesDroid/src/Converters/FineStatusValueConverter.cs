@@ -16,7 +16,7 @@ namespace Fines.Droid.Converters
         protected override object Convert(FineItem f, Type targetType, object parameter, CultureInfo culture)
         {
 
-            if (f.Status == FineStatus.New)
+            if (f.Status == FineStatus.NotPaid)
             {
                 if (f.IsOutOfDate)
                 {

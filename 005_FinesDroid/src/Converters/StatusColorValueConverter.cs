@@ -10,14 +10,14 @@ namespace Fines.Droid.Converters
     {
         protected override Color Convert(FineInfoStatus value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Paid is orange, redeemed grey and guilty red; any other status falls back to black.
+            // Paid is orange, redeemed grey and overdue red; any other status falls back to black.
             switch (value)
             {
                 case FineInfoStatus.Paid:
                     return new Color(255, 149, 1); // FF 95 01
                 case FineInfoStatus.Redeemed:
                     return new Color(146, 146, 146); // 92 92 92
-                case FineInfoStatus.Guilty:
+                case FineInfoStatus.Overdue:
                     return new Color(255, 59, 48);
                 default:
                     return Color.Black;
@@ -28,7 +28,7 @@ namespace Fines.Droid.Converters
     public class StatusTextValueConverter : MvxValueConverter<FineInfoStatus>
     {
         /// <summary>
-        /// Guilty is shown as the overdue text; any other status shows "-".
+        /// Paid, Redeemed and Overdue have their words; any other status shows "-".
         /// </summary>
         protected override object Convert(FineInfoStatus value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -38,7 +38,7 @@ namespace Fines.Droid.Converters
                     return "оплачен";
                 case FineInfoStatus.Redeemed:
                     return "погашен";
-                case FineInfoStatus.Guilty:
+                case FineInfoStatus.Overdue:
                     return "просрочен";
                 default:
                     return "-";

@@ -3,10 +3,12 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Util;
+using Fines.Core.Messages;
 using Fines.Core.Services;
 using Gcm.Client;
 using MvvmCross.Droid.Platform;
 using MvvmCross.Platform;
+using MvvmCross.Plugins.Messenger;
 using Android.Support.V4.Content;
 using Fines.Droid.Helpers;
 using Fines.Droid.Views;
@@ -65,6 +67,7 @@ namespace Fines.Droid.DroidServices
             try
             {
                 Mvx.Resolve<IPushNotificationService>().SetPushToken(registrationId);
+                Mvx.Resolve<IMvxMessenger>().Publish(new RegisteredForNotificationsMessage(this));
                 Mvx.Trace("[GCM-SERVICE] Registered OK, id is {0}", registrationId);
             }
             catch (Exception e)

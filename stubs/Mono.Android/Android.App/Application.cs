@@ -1,16 +1,28 @@
-// Android stand-in: android.app.Application, a type only.
+// Android stand-in: android.app.Application; the Phone creates the app's one instance and runs the main loop it names.
 using System;
+using Android.Content;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.App
 {
-    public class Application : Android.Content.Context
+    public partial class Application : ContextWrapper
     {
         public Application()
         {
         }
 
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        // The running app's Application (set by the Phone when it starts the app).
+        public static Context Context { get; internal set; }
+
+        // The main loop's context: what is posted to it runs on the app's main thread.
+        public static System.Threading.SynchronizationContext SynchronizationContext => Looper.MainLooper.Context;
+
+        public virtual void OnCreate()
         {
         }
 

@@ -6,6 +6,10 @@ namespace Android.Content
 {
     public abstract class BroadcastReceiver : Java.Lang.Object
     {
+        public BroadcastReceiver()
+        {
+        }
+
         protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

@@ -1,7 +1,7 @@
-// Android stand-in: android.content.ContentResolver, a type only.
+// Android stand-in: android.content.ContentResolver, a context's handle to the device's settings.
 namespace Android.Content
 {
-    public abstract class ContentResolver : Java.Lang.Object
+    public class ContentResolver : Java.Lang.Object
     {
     }
 }

@@ -1,7 +1,7 @@
 // Android stand-in: java.lang.String, holding its value.
 namespace Java.Lang
 {
-    public sealed class String : Object
+    public sealed class String : Object, ICharSequence
     {
         readonly string _value;
 
@@ -9,6 +9,10 @@ namespace Java.Lang
         {
             _value = value;
         }
+
+        public char CharAt(int index) => _value[index];
+
+        public int Length() => _value.Length;
 
         public override string ToString() => _value;
     }

@@ -12,7 +12,7 @@ namespace MvvmCross.Core.ViewModels
         void Start(object hint = null);
     }
 
-    public class MvxApplication
+    public class MvxApplication : IMvxApplication
     {
         public virtual void Initialize()
         {

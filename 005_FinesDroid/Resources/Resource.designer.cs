@@ -1,0 +1,206 @@
+// The resource ids of the app, written by make-resource-designer.sh from the R.java that aapt makes: run it, do not edit.
+namespace Fines.Droid
+{
+	public partial class Resource
+	{
+		public partial class Array
+		{
+			// aapt resource value: 0x7F040000
+			public const int list_menu = 2130968576;
+		}
+
+		public partial class Attribute
+		{
+			// aapt resource value: 0x7F010000
+			public const int MvxBind = 2130771968;
+			// aapt resource value: 0x7F010004
+			public const int MvxDropDownItemTemplate = 2130771972;
+			// aapt resource value: 0x7F010005
+			public const int MvxGroupItemTemplate = 2130771973;
+			// aapt resource value: 0x7F010003
+			public const int MvxItemTemplate = 2130771971;
+			// aapt resource value: 0x7F010001
+			public const int MvxLang = 2130771969;
+			// aapt resource value: 0x7F010006
+			public const int MvxSource = 2130771974;
+			// aapt resource value: 0x7F010002
+			public const int MvxTemplate = 2130771970;
+		}
+
+		public partial class Color
+		{
+			// aapt resource value: 0x7F060000
+			public const int brand = 2131099648;
+		}
+
+		public partial class Drawable
+		{
+			// aapt resource value: 0x7F020000
+			public const int icon = 2130837504;
+			// aapt resource value: 0x7F020001
+			public const int navigation_drawer_shadow = 2130837505;
+		}
+
+		public partial class Id
+		{
+			// aapt resource value: 0x7F05000F
+			public const int ContentLayout = 2131034127;
+			// aapt resource value: 0x7F050000
+			public const int MvxBindingTagUnique = 2131034112;
+			// aapt resource value: 0x7F050007
+			public const int btnGo = 2131034119;
+			// aapt resource value: 0x7F050019
+			public const int btnNewCard = 2131034137;
+			// aapt resource value: 0x7F05000A
+			public const int btnSaveCard = 2131034122;
+			// aapt resource value: 0x7F050008
+			public const int btnSkip = 2131034120;
+			// aapt resource value: 0x7F05001C
+			public const int btn_pin_ok = 2131034140;
+			// aapt resource value: 0x7F05000E
+			public const int drawerLayout = 2131034126;
+			// aapt resource value: 0x7F050006
+			public const int etNumberNumber = 2131034118;
+			// aapt resource value: 0x7F05001D
+			public const int et_password1 = 2131034141;
+			// aapt resource value: 0x7F05001E
+			public const int et_password2 = 2131034142;
+			// aapt resource value: 0x7F05001B
+			public const int et_pin = 2131034139;
+			// aapt resource value: 0x7F050018
+			public const int lvCards = 2131034136;
+			// aapt resource value: 0x7F050011
+			public const int lvMenuItems = 2131034129;
+			// aapt resource value: 0x7F050014
+			public const int my_documents_autos_addbutton = 2131034132;
+			// aapt resource value: 0x7F050013
+			public const int my_documents_autos_list = 2131034131;
+			// aapt resource value: 0x7F050016
+			public const int my_documents_license_addbutton = 2131034134;
+			// aapt resource value: 0x7F050015
+			public const int my_documents_licenses_list = 2131034133;
+			// aapt resource value: 0x7F050010
+			public const int navigation_view = 2131034128;
+			// aapt resource value: 0x7F050009
+			public const int toolbar = 2131034121;
+			// aapt resource value: 0x7F050001
+			public const int tvAutoName = 2131034113;
+			// aapt resource value: 0x7F050003
+			public const int tvAutoPassport = 2131034115;
+			// aapt resource value: 0x7F050002
+			public const int tvAutoPlate = 2131034114;
+			// aapt resource value: 0x7F050017
+			public const int tvCardName = 2131034135;
+			// aapt resource value: 0x7F050005
+			public const int tvDriverLicense = 2131034117;
+			// aapt resource value: 0x7F050004
+			public const int tvDriverName = 2131034116;
+			// aapt resource value: 0x7F05000B
+			public const int tvLoading = 2131034123;
+			// aapt resource value: 0x7F05000D
+			public const int tvMenuBadge = 2131034125;
+			// aapt resource value: 0x7F05000C
+			public const int tvMenuTitle = 2131034124;
+			// aapt resource value: 0x7F050012
+			public const int tvSectionTitle = 2131034130;
+			// aapt resource value: 0x7F05001F
+			public const int tv_error = 2131034143;
+			// aapt resource value: 0x7F05001A
+			public const int tv_prompt = 2131034138;
+		}
+
+		public partial class Layout
+		{
+			// aapt resource value: 0x7F030000
+			public const int AutoItemTemplate = 2130903040;
+			// aapt resource value: 0x7F030001
+			public const int DriverItemTemplate = 2130903041;
+			// aapt resource value: 0x7F030002
+			public const int EnterFirstAutoPassportView = 2130903042;
+			// aapt resource value: 0x7F030003
+			public const int EnterFirstDriverLicenseView = 2130903043;
+			// aapt resource value: 0x7F030004
+			public const int LinkCardConfirmView = 2130903044;
+			// aapt resource value: 0x7F030005
+			public const int MenuItemTemplate = 2130903045;
+			// aapt resource value: 0x7F030006
+			public const int MenuLayout = 2130903046;
+			// aapt resource value: 0x7F030007
+			public const int MenuSectionTemplate = 2130903047;
+			// aapt resource value: 0x7F030008
+			public const int MyDocumentsView = 2130903048;
+			// aapt resource value: 0x7F030009
+			public const int PaymentCardItemTemplate = 2130903049;
+			// aapt resource value: 0x7F03000A
+			public const int SelectPaymentCardView = 2130903050;
+			// aapt resource value: 0x7F03000B
+			public const int ViewPinCheck = 2130903051;
+			// aapt resource value: 0x7F03000C
+			public const int ViewPinGet = 2130903052;
+		}
+
+		public partial class String
+		{
+			// aapt resource value: 0x7F070011
+			public const int addAuto = 2131165201;
+			// aapt resource value: 0x7F070012
+			public const int addDriver = 2131165202;
+			// aapt resource value: 0x7F070000
+			public const int app_name = 2131165184;
+			// aapt resource value: 0x7F070009
+			public const int autoPassportNumber = 2131165193;
+			// aapt resource value: 0x7F07000F
+			public const int autos = 2131165199;
+			// aapt resource value: 0x7F07000D
+			public const int dontSaveCard = 2131165197;
+			// aapt resource value: 0x7F07000A
+			public const int driverLicenseNumber = 2131165194;
+			// aapt resource value: 0x7F070010
+			public const int drivers = 2131165200;
+			// aapt resource value: 0x7F070001
+			public const int enterPin = 2131165185;
+			// aapt resource value: 0x7F07000B
+			public const int linkCardQuestion = 2131165195;
+			// aapt resource value: 0x7F07000E
+			public const int newCard = 2131165198;
+			// aapt resource value: 0x7F070007
+			public const int next = 2131165191;
+			// aapt resource value: 0x7F070006
+			public const int ok = 2131165190;
+			// aapt resource value: 0x7F070004
+			public const int pinEqual = 2131165188;
+			// aapt resource value: 0x7F070002
+			public const int pinError = 2131165186;
+			// aapt resource value: 0x7F070003
+			public const int pinNotEqual = 2131165187;
+			// aapt resource value: 0x7F070005
+			public const int pinRepeat = 2131165189;
+			// aapt resource value: 0x7F07000C
+			public const int saveCard = 2131165196;
+			// aapt resource value: 0x7F070008
+			public const int skip = 2131165192;
+		}
+
+		public partial class Style
+		{
+			// aapt resource value: 0x7F080000
+			public const int FinesTheme = 2131230720;
+		}
+
+		public partial class Styleable
+		{
+			public static int[] MvxBinding = new int[] { 2130771968, 2130771969 };
+			public const int MvxBinding_MvxBind = 0;
+			public const int MvxBinding_MvxLang = 1;
+			public static int[] MvxControl = new int[] { 2130771970 };
+			public const int MvxControl_MvxTemplate = 0;
+			public static int[] MvxExpandableListView = new int[] { 2130771973 };
+			public const int MvxExpandableListView_MvxGroupItemTemplate = 0;
+			public static int[] MvxImageView = new int[] { 2130771974 };
+			public const int MvxImageView_MvxSource = 0;
+			public static int[] MvxListView = new int[] { 2130771971, 2130771972 };
+			public const int MvxListView_MvxDropDownItemTemplate = 1;
+			public const int MvxListView_MvxItemTemplate = 0;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+// Android stand-in: android.widget.CheckBox, a CompoundButton.
+using Android.Content;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class CheckBox : CompoundButton
+    {
+        public CheckBox(Context context) : base(context)
+        {
+        }
+
+        public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+}

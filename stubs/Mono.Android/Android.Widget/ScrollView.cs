@@ -1,0 +1,17 @@
+// Android stand-in: android.widget.ScrollView, a FrameLayout; the stand-in does no scrolling.
+using Android.Content;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context)
+        {
+        }
+
+        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Android stand-in: Toast.LENGTH_* values.
+namespace Android.Widget
+{
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1
+    }
+}

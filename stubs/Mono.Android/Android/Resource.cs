@@ -1,0 +1,14 @@
+// Android stand-in: android.R, the framework's resource ids (those the app names).
+namespace Android
+{
+    public sealed class Resource
+    {
+        public sealed class Animation
+        {
+            public const int FadeIn = 17432576;
+            public const int FadeOut = 17432577;
+            public const int SlideInLeft = 17432578;
+            public const int SlideOutRight = 17432579;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Android stand-in: java.io.Closeable.
+namespace Java.IO
+{
+    public interface ICloseable : Android.Runtime.IJavaObject
+    {
+        void Close();
+    }
+}

@@ -1,0 +1,10 @@
+// Android stand-in: java.lang.IllegalStateException.
+namespace Java.Lang
+{
+    public class IllegalStateException : Exception
+    {
+        public IllegalStateException(string message) : base(message)
+        {
+        }
+    }
+}

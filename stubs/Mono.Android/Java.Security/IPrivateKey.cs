@@ -1,0 +1,7 @@
+// Android stand-in: java.security.PrivateKey.
+namespace Java.Security
+{
+    public interface IPrivateKey : IKey
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Android stand-in: java.security.PublicKey.
+namespace Java.Security
+{
+    public interface IPublicKey : IKey
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Replacement for the Color plugin's loader: the app resolves nothing from this plugin, so it registers nothing.
+using MvvmCross.Platform.Plugins;
+
+namespace MvvmCross.Plugins.Color
+{
+    public class PluginLoader : IMvxPluginLoader
+    {
+        public void EnsureLoaded()
+        {
+        }
+    }
+}
