@@ -167,6 +167,7 @@ namespace Android.App
             State = ActivityStack.State.Started;
             OnStart();
             DispatchFragments(ActivityStack.State.Started);
+            Application.NotifyLifecycle(callback => callback.OnActivityStarted(this));
         }
 
         internal void PerformResume()
@@ -192,6 +193,7 @@ namespace Android.App
             Stopped = true;
             DispatchFragments(ActivityStack.State.Created);
             OnStop();
+            Application.NotifyLifecycle(callback => callback.OnActivityStopped(this));
         }
 
         internal void PerformDestroy()

@@ -26,8 +26,22 @@ namespace Android.App
         {
         }
 
+        readonly System.Collections.Generic.List<IActivityLifecycleCallbacks> _lifecycleCallbacks = new System.Collections.Generic.List<IActivityLifecycleCallbacks>();
+
+        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => _lifecycleCallbacks.Add(callback);
+
+        // Tells the running app's registered callbacks of an activity's lifecycle step.
+        internal static void NotifyLifecycle(Action<IActivityLifecycleCallbacks> call)
+        {
+            if (Context is Application application)
+                foreach (var callback in application._lifecycleCallbacks.ToArray()) call(callback);
+        }
+
         public interface IActivityLifecycleCallbacks : Android.Runtime.IJavaObject
         {
+            void OnActivityStarted(Activity activity);
+
+            void OnActivityStopped(Activity activity);
         }
     }
 }

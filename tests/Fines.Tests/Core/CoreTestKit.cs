@@ -28,12 +28,18 @@ namespace Fines.Tests.Core
         {
             // Tracker.Initialize is internal; the app calls it from App.Initialize.
             typeof(Tracker).GetMethod("Initialize", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new NullTracker(), null });
-            var presenter = new RecordingPresenter();
-            Mvx.RegisterSingleton<IMvxViewPresenter>(presenter);
-            return presenter;
+            return new RecordingPresenter();
         });
 
-        public static RecordingPresenter Presenter => PresenterInstance.Value;
+        /// <summary>Registered again on each use: an app started on the phone clears Mvx.</summary>
+        public static RecordingPresenter Presenter
+        {
+            get
+            {
+                Mvx.RegisterSingleton<IMvxViewPresenter>(PresenterInstance.Value);
+                return PresenterInstance.Value;
+            }
+        }
 
         public static async Task Until(Func<bool> condition, int seconds = 10)
         {
