@@ -77,7 +77,8 @@ namespace FinesService
         {
             Handle(api, "POST", "vehicles/set", c => { c.Phone.Vehicles = c.List("passportNumbers").Select(p => p.Split('*')[0]).ToArray(); return null; });
             Handle(api, "POST", "vehicles/clear", c => { c.Phone.Vehicles = new string[0]; return null; });
-            Handle(api, "POST", "drivers/set", c => { c.Phone.Licences = c.List("licenseNumbers"); return null; });
+            // The app sends a licence number as typed, with or without the spaces between its groups.
+            Handle(api, "POST", "drivers/set", c => { c.Phone.Licences = c.List("licenseNumbers").Select(n => n.Replace(" ", "")).ToArray(); return null; });
             Handle(api, "POST", "drivers/clear", c => { c.Phone.Licences = new string[0]; return null; });
             Handle(api, "POST", "device/set_token", c =>
             {

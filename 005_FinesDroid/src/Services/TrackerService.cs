@@ -65,7 +65,7 @@ namespace Fines.Droid.Services
         {
             Mvx.Trace("[Tracker] Event {0}{1}", eventKey, parameters == null ? "" : $@" (parameters: {RenderParameters(parameters)})");
             // Insights takes string values, so each parameter value is converted with ToString.
-            Insights.Track(eventKey, parameters?.ToDictionary(p => p.Key, p => p.Value.ToString()));
+            Insights.Track(eventKey, parameters?.ToDictionary(p => p.Key, p => p.Value?.ToString()));
             FlurryLogEventMainThread(eventKey, parameters, false);
             AppsFlyerLogEvent(eventKey, parameters);
             YandexMetricaLogEvent(eventKey, parameters);

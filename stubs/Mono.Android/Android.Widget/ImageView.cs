@@ -21,7 +21,7 @@ namespace Android.Widget
 
         public virtual void SetImageBitmap(Bitmap bm)
         {
-            _shows = bm == null ? null : "bitmap";
+            _shows = bm == null ? null : "bitmap " + bm.Width + "x" + bm.Height;
         }
 
         public virtual void SetImageResource(int resId)

@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using Acr.UserDialogs;
 using Android.App;
 using Android.OS;
 using Fines.Api;
+using Fines.Data;
 using Fines.Tests.Api;
 using MvvmCross.Platform;
 using Xunit;
@@ -15,16 +18,17 @@ namespace Fines.Tests.Jobs
 {
     /// <summary>
     /// Base of the job tests: the app started as AndroidHost starts it, on a fresh data folder, against
-    /// the FinesService replacement; the screen is read and driven through the phone stand-in.
+    /// a FinesService of the test's own (paying changes what its register holds); the screen is read
+    /// and driven through the phone stand-in.
     /// </summary>
-    [Collection("FinesService")]
     public abstract class PhoneTest : IDisposable
     {
         private readonly BuildVersionCodes _sdkInt = Build.VERSION.SdkInt;
+        private readonly string _apiRoot = FinesApi.ApiRoot;
 
-        protected PhoneTest(FinesServiceFixture service)
+        protected PhoneTest()
         {
-            Service = service;
+            Service = new FinesServiceFixture();
             DataFolder = Path.Combine(Path.GetTempPath(), "fines-phone-test-" + Guid.NewGuid().ToString("N"));
         }
 
@@ -39,9 +43,46 @@ namespace Fines.Tests.Jobs
             Phone.Start(typeof(Fines.Droid.Setup).Assembly, DataFolder);
         }
 
+        /// <summary>Quits the app once its database calls have ended: the next start must open its own.</summary>
         protected void StopApp()
         {
+            var connection = typeof(Db).GetField("_currentConnection", BindingFlags.NonPublic | BindingFlags.Static);
+            var end = DateTime.UtcNow.AddSeconds(10);
+            while (connection.GetValue(null) != null && DateTime.UtcNow < end)
+                Thread.Sleep(20);
             Phone.Stop();
+        }
+
+        /// <summary>
+        /// The first run on the screen: welcome, plate, vehicle passport, the licence (skipped when
+        /// null), the tour; it ends on the menu showing the passport's fines.
+        /// </summary>
+        protected void CompleteFirstRun(string licence = "7701123456", string passport = "77УА123456")
+        {
+            WaitFor("WelcomeScreenView");
+            Phone.Tap("btnStart");
+            WaitFor("EnterFirstAutoNumberView");
+            Phone.Type("etNumberNumber", "А123ВС77");
+            Phone.Tap("btnGo");
+            WaitFor("EnterFirstAutoPassportView");
+            Phone.Type("etNumberNumber", passport);
+            Phone.Tap("btnGo");
+            WaitFor("EnterFirstDriverLicenseView");
+            if (licence == null)
+            {
+                Phone.Tap("btnSkip");
+                WaitFor("выписанными на водителя");
+                Answer(true);
+            }
+            else
+            {
+                Phone.Type("etNumberNumber", licence);
+                Phone.Tap("btnGo");
+            }
+            WaitFor("WalkthroughView");
+            Phone.TapItem("lvPages", 5);
+            Phone.Tap("btnDone");
+            WaitFor("tvFineAmount text=\"500₽\"");
         }
 
         /// <summary>Waits until the screen (with the open dialog) shows the text; returns it.</summary>
@@ -66,8 +107,10 @@ namespace Fines.Tests.Jobs
 
         public void Dispose()
         {
-            Phone.Stop();
+            StopApp();
             Mvx.ClearAll();
+            Service.Dispose();
+            FinesApi.ApiRoot = _apiRoot;
             Build.VERSION.SdkInt = _sdkInt;
             KeyguardManager.KeyguardSecure = false;
             if (Directory.Exists(DataFolder))
