@@ -89,7 +89,7 @@ namespace Fines.Tests.Jobs
         protected string WaitFor(string text, int seconds = 20)
         {
             string screen = null;
-            var shown = Phone.WaitFor(s => (screen = s + DialogLine()).Contains(text), TimeSpan.FromSeconds(seconds));
+            var shown = Phone.WaitFor(s => (screen = s + AndroidHost.Program.DialogLine()).Contains(text), TimeSpan.FromSeconds(seconds));
             Assert.True(shown, "Not on the screen: " + text + "\n" + screen);
             return screen;
         }
@@ -98,12 +98,6 @@ namespace Fines.Tests.Jobs
         protected string Screen() => AndroidHost.Program.Show();
 
         protected void Answer(bool ok, string text = null) => AndroidHost.Program.Answer(ok, text);
-
-        private static string DialogLine()
-        {
-            var dialog = (UserDialogs.Instance as UserDialogsImpl)?.Current;
-            return dialog == null ? "" : $"\n{dialog.Kind} \"{dialog.Config.Title}\": {dialog.Config.Message}";
-        }
 
         public void Dispose()
         {
