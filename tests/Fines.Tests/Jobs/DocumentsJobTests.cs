@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using Android.App;
-using Fines.Api;
-using Fines.Common.Platforms;
 using Fines.Tests.Api;
 using MvvmCross.Platform;
 using Xunit;
@@ -65,7 +63,7 @@ namespace Fines.Tests.Jobs
         /// <summary>The fines the service shows this phone, once its documents are synced.</summary>
         private void AssertServiceShows(params long[] fineIds)
         {
-            var api = new FinesApi(Phone.Run(() => Mvx.Resolve<IDevice>()));
+            var api = PhoneApi();
             long[] shown = null;
             SpinWait.SpinUntil(() =>
             {

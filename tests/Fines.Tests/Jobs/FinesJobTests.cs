@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Util;
-using Fines.Api;
-using Fines.Common.Platforms;
 using Fines.Data.Models;
 using Fines.Data.Services;
 using Fines.Tests.Api;
@@ -34,8 +32,7 @@ namespace Fines.Tests.Jobs
             Assert.DoesNotContain("1000₽", unpaid);
 
             // Fine 1002 is marked paid at the service for this phone; a refresh brings that over.
-            var device = Phone.Run(() => Mvx.Resolve<IDevice>());
-            new FinesApi(device).MarkFineAsync(1002, FineStatus.Paid).GetAwaiter().GetResult();
+            PhoneApi().MarkFineAsync(1002, FineStatus.Paid).GetAwaiter().GetResult();
             Phone.Tap("btnRefresh");
             Assert.True(Phone.WaitFor(s => !s.Contains("tvFineAmount text=\"1500₽\""), TimeSpan.FromSeconds(20)), Screen());
             Assert.Contains("tvFineAmount text=\"500₽\"", Screen());
@@ -87,8 +84,7 @@ namespace Fines.Tests.Jobs
             Phone.Tap("btnFindFine");
             WaitFor("ConfirmPaymentView");
             // The service now counts fine 1006 among this phone's fines.
-            var device = Phone.Run(() => Mvx.Resolve<IDevice>());
-            var fines = new FinesApi(device).GetFinesAsync().GetAwaiter().GetResult();
+            var fines = PhoneApi().GetFinesAsync().GetAwaiter().GetResult();
             Assert.Contains(fines, f => f.Id == 1006);
         }
 
@@ -107,8 +103,7 @@ namespace Fines.Tests.Jobs
             // The message is about a change at the service: fine 1002 is now paid.
             Phone.TapItem("lvAutoFines", 1);
             WaitFor("FineDetailsView");
-            var device = Phone.Run(() => Mvx.Resolve<IDevice>());
-            new FinesApi(device).MarkFineAsync(1002, FineStatus.Paid).GetAwaiter().GetResult();
+            PhoneApi().MarkFineAsync(1002, FineStatus.Paid).GetAwaiter().GetResult();
             Phone.Broadcast(AndroidHost.Program.PushMessage("Статус штрафа изменился"));
             WaitFor("notification 0: Штрафы ГИБДД: Статус штрафа изменился");
 

@@ -1,7 +1,5 @@
 using System.Linq;
 using Android.App;
-using Fines.Api;
-using Fines.Common.Platforms;
 using Fines.Core;
 using Fines.Data.Services;
 using MvvmCross.Platform;
@@ -81,8 +79,7 @@ namespace Fines.Tests.Jobs
 
             Assert.StartsWith("MenuView", WaitFor("tvFineAmount text=\"500₽\""));
             // The service follows the vehicle passport only: it finds that car's fines, none by a licence.
-            var device = Phone.Run(() => Mvx.Resolve<IDevice>());
-            var fines = new FinesApi(device).GetFinesAsync().GetAwaiter().GetResult();
+            var fines = PhoneApi().GetFinesAsync().GetAwaiter().GetResult();
             Assert.Equal(new long[] { 1001, 1002 }, fines.Select(f => f.Id).OrderBy(id => id));
         }
 

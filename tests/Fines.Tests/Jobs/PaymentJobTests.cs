@@ -3,8 +3,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
-using Fines.Api;
-using Fines.Common.Platforms;
 using Fines.Data.Models;
 using Fines.Data.Repositories;
 using MvvmCross.Platform;
@@ -265,14 +263,11 @@ namespace Fines.Tests.Jobs
 
         private void SetPayState(long transactionId, string state) => Service.SetPayStateAsync(transactionId, state).GetAwaiter().GetResult();
 
-        private FineStatus StatusOnService(long fineId) => Api().GetFinesAsync().GetAwaiter().GetResult().Single(f => f.Id == fineId).Status;
+        private FineStatus StatusOnService(long fineId) => PhoneApi().GetFinesAsync().GetAwaiter().GetResult().Single(f => f.Id == fineId).Status;
 
-        private string SuggestedPayerName() => Api().CreateTransactionAsync(new long[] { 1002 }).GetAwaiter().GetResult().SuggestionPayerName;
+        private string SuggestedPayerName() => PhoneApi().CreateTransactionAsync(new long[] { 1002 }).GetAwaiter().GetResult().SuggestionPayerName;
 
         private string[] Cards() =>
             Phone.Run(() => Mvx.Resolve<IPaymentCardRepository>()).GetPaymentCardsAsync().GetAwaiter().GetResult().Select(c => c.Name).ToArray();
-
-        /// <summary>The service as the app's phone sees it.</summary>
-        private FinesApi Api() => new FinesApi(Phone.Run(() => Mvx.Resolve<IDevice>()));
     }
 }

@@ -6,6 +6,7 @@ using Acr.UserDialogs;
 using Android.App;
 using Android.OS;
 using Fines.Api;
+using Fines.Common.Platforms;
 using Fines.Data;
 using Fines.Tests.Api;
 using MvvmCross.Platform;
@@ -98,6 +99,9 @@ namespace Fines.Tests.Jobs
         protected string Screen() => AndroidHost.Program.Show();
 
         protected void Answer(bool ok, string text = null) => AndroidHost.Program.Answer(ok, text);
+
+        /// <summary>The service as the app's phone sees it: a client with the app's own device.</summary>
+        protected FinesApi PhoneApi() => new FinesApi(Phone.Run(() => Mvx.Resolve<IDevice>()));
 
         public void Dispose()
         {
