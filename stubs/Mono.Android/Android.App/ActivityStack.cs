@@ -1,5 +1,5 @@
 // Android stand-in: the app's one task - its activities from bottom to top, brought to their states in Android's order
-// on the main loop, the "system screen" an action-only intent opens, and broadcasts to the app's receivers.
+// on the main loop, the "system screen" an action-only intent opens, the home screen, and broadcasts to the app's receivers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,7 +30,18 @@ namespace Android.App
         static Activity _systemCaller;
         static int _systemRequest;
 
+        // The user is on the home screen: the task stays, its activities stopped, until an activity is started from
+        // outside the app (its launcher icon, a notification).
+        internal static bool AtHome;
+
         internal static Activity Top => Activities.LastOrDefault(a => !a.IsFinishing);
+
+        // Home (true), or back to the task as it was (the launcher icon of a running app).
+        internal static void SetAtHome(bool atHome)
+        {
+            AtHome = atHome;
+            Settle();
+        }
 
         internal static void Start(Activity caller, Intent intent, int requestCode) =>
             Looper.MainLooper.Post(() => Launch(caller, intent, requestCode));
@@ -40,6 +51,7 @@ namespace Android.App
         static void Launch(Activity caller, Intent intent, int requestCode)
         {
             var type = intent.ComponentType;
+            if (caller == null) AtHome = false;
             if (type == null)
             {
                 SystemIntent = intent;
@@ -78,7 +90,7 @@ namespace Android.App
             Settle();
         }
 
-        // Brings every activity to its state: the top one resumed (stopped under a system screen), the others stopped,
+        // Brings every activity to its state: the top one resumed (stopped under a system screen or at home), the others stopped,
         // finishing ones destroyed; a NoHistory activity is finished when it stops.
         static void Settle()
         {
@@ -86,7 +98,7 @@ namespace Android.App
             {
                 changed = false;
                 var top = Top;
-                var showing = SystemIntent == null ? top : null;
+                var showing = SystemIntent == null && !AtHome ? top : null;
                 foreach (var a in Activities.Where(a => a.State == State.Resumed && a != showing).ToList())
                     a.PerformPause();
                 if (showing != null && showing.State != State.Resumed)
@@ -132,6 +144,7 @@ namespace Android.App
         internal static void Clear()
         {
             SystemIntent = null;
+            AtHome = false;
             foreach (var a in Activities) a.MarkFinishing();
             Settle();
         }

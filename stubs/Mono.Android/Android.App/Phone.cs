@@ -1,6 +1,7 @@
 // Android stand-in: the phone. Starts the app as Android would ([Application] class, then the MainLauncher activity),
 // runs its main loop, and is its touch screen: prints the screen, types, taps, long-presses, picks context-menu
-// entries, presses Back, answers system screens, delivers broadcasts and taps notifications.
+// entries, presses Back and Home, taps the app's launcher icon, answers system screens, delivers broadcasts and taps
+// notifications.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -43,11 +44,26 @@ namespace Android.App
                     ?? Activator.CreateInstance(type, true));
                 Application.Context = application;
                 application.OnCreate();
-                var launcher = app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true)
-                    ?? throw new InvalidOperationException("The app has no [Activity(MainLauncher = true)]");
-                application.StartActivity(new Intent(application, launcher).AddFlags(ActivityFlags.NewTask));
+                StartLauncher();
             });
         }
+
+        static void StartLauncher()
+        {
+            var launcher = ActivityStack.App.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true)
+                ?? throw new InvalidOperationException("The app has no [Activity(MainLauncher = true)]");
+            Application.Context.StartActivity(new Intent(Application.Context, launcher).AddFlags(ActivityFlags.NewTask));
+        }
+
+        // Home: the user leaves for the home screen; the app's activities stop and its task stays.
+        public static void Home() => Run(() => ActivityStack.SetAtHome(true));
+
+        // The app's launcher icon: brings its task back with its top activity, or starts the launcher activity when the task is empty.
+        public static void Launch() => Run(() =>
+        {
+            if (ActivityStack.Top != null) ActivityStack.SetAtHome(false);
+            else StartLauncher();
+        });
 
         // The manifest's package, when the app embeds its AndroidManifest.xml, else the assembly's name.
         static string PackageOf(Assembly app)
@@ -81,7 +97,11 @@ namespace Android.App
         {
             var text = new StringBuilder();
             var top = ActivityStack.Top;
-            if (top == null)
+            if (ActivityStack.AtHome)
+            {
+                text.AppendLine("(home screen)");
+            }
+            else if (top == null)
             {
                 text.AppendLine("(no activity)");
             }
@@ -143,6 +163,7 @@ namespace Android.App
         static View Find(string idName)
         {
             if (ActivityStack.SystemIntent != null) throw new InvalidOperationException("A system screen is open: " + ActivityStack.SystemIntent.Action);
+            if (ActivityStack.AtHome) throw new InvalidOperationException("The home screen is showing");
             var id = Resources.Current.GetIdentifier(idName, "id", null);
             var roots = Dialog.Showing.AsEnumerable().Reverse().Select(d => d.ContentView).Append(ActivityStack.Top?.ContentView);
             return (id == 0 ? null : roots.Select(r => r?.FindViewById(id)).FirstOrDefault(v => v != null))
@@ -192,10 +213,15 @@ namespace Android.App
             if (ActivityStack.SystemIntent != null) ActivityStack.AnswerSystem(false);
             else if (_menu != null) _menu = null;
             else if (Dialog.Showing.LastOrDefault() is Dialog dialog) dialog.Dismiss();
-            else ActivityStack.Top?.OnBackPressed();
+            else if (!ActivityStack.AtHome) ActivityStack.Top?.OnBackPressed();
         });
 
-        public static void AnswerSystem(bool ok) => Run(() => ActivityStack.AnswerSystem(ok));
+        // The open system screen's answer, else the newest alert dialog's positive (ok) or negative (cancel) button.
+        public static void Answer(bool ok) => Run(() =>
+        {
+            if (ActivityStack.SystemIntent == null && Dialog.Showing.LastOrDefault() is AlertDialog alert && alert.Answer(ok)) return;
+            ActivityStack.AnswerSystem(ok);
+        });
 
         public static void Broadcast(Intent intent) => Run(() => ActivityStack.Broadcast(intent));
 

@@ -37,6 +37,13 @@ namespace Android.Content.Res
                     _names.TryAdd(id, type + "/" + field.Name);
                 }
             }
+            // The framework's ids, by their Android names (button1), where the app has none of that name.
+            foreach (var field in typeof(Android.Resource.Id).GetFields())
+            {
+                var id = (int)field.GetValue(null);
+                _ids.TryAdd("id/" + field.Name.ToLowerInvariant(), id);
+                _names.TryAdd(id, "id/" + field.Name.ToLowerInvariant());
+            }
             foreach (var name in app.GetManifestResourceNames())
             {
                 var at = name.LastIndexOf(".Resources.", StringComparison.Ordinal);

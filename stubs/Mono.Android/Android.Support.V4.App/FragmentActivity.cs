@@ -1,5 +1,5 @@
-// Android stand-in: the support library's FragmentActivity; its fragments follow its lifecycle, Back pops their
-// back stack and context-menu picks reach them.
+// Android stand-in: the support library's FragmentActivity; its fragments follow its lifecycle (committed
+// transactions run when it starts and resumes), Back pops their back stack and context-menu picks reach them.
 using System.Linq;
 using Android.App;
 using Android.Views;
@@ -28,9 +28,11 @@ namespace Android.Support.V4.App
                     SupportFragmentManager.Dispatch(FragmentManager.ActivityCreatedLevel);
                     break;
                 case ActivityStack.State.Started:
+                    SupportFragmentManager.ExecutePending();
                     SupportFragmentManager.Dispatch(FragmentManager.StartedLevel);
                     break;
                 case ActivityStack.State.Resumed:
+                    SupportFragmentManager.ExecutePending();
                     SupportFragmentManager.Dispatch(FragmentManager.ResumedLevel);
                     break;
                 default:

@@ -1,8 +1,9 @@
-// Android stand-in: the support library's FragmentManager; runs transactions, moves fragments with their host's
-// lifecycle and keeps the back stack.
+// Android stand-in: the support library's FragmentManager; runs committed transactions (on the main loop, or when the
+// host starts or resumes), moves fragments with their host's lifecycle and keeps the back stack.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.OS;
 using Android.Views;
 
 namespace Android.Support.V4.App
@@ -15,6 +16,8 @@ namespace Android.Support.V4.App
         readonly List<Fragment> _added = new List<Fragment>();
         // Each back-stack entry: the fragments a transaction added (true) or removed (false), in order.
         readonly List<List<KeyValuePair<Fragment, bool>>> _backStack = new List<List<KeyValuePair<Fragment, bool>>>();
+        // Committed transactions not yet run, oldest first.
+        readonly List<Action> _pending = new List<Action>();
         int _hostLevel;
 
         internal FragmentManager(FragmentActivity host)
@@ -61,7 +64,25 @@ namespace Android.Support.V4.App
             foreach (var fragment in _added.ToList()) MoveTo(fragment, level);
         }
 
-        internal void Execute(List<FragmentTransaction.Op> ops, bool addToBackStack)
+        // A committed transaction runs later: on the main loop, or sooner when its host starts or resumes.
+        internal void Enqueue(List<FragmentTransaction.Op> ops, bool addToBackStack)
+        {
+            _pending.Add(() => Execute(ops, addToBackStack));
+            Looper.MainLooper.Post(ExecutePending);
+        }
+
+        // Runs the committed transactions in order, as FragmentActivity does when it starts and resumes.
+        internal void ExecutePending()
+        {
+            while (_pending.Count > 0)
+            {
+                var run = _pending[0];
+                _pending.RemoveAt(0);
+                run();
+            }
+        }
+
+        void Execute(List<FragmentTransaction.Op> ops, bool addToBackStack)
         {
             var changes = new List<KeyValuePair<Fragment, bool>>();
             foreach (var op in ops)

@@ -1,6 +1,5 @@
-// Android stand-in: the support library's FragmentTransaction; Commit runs it on the main loop.
+// Android stand-in: the support library's FragmentTransaction; Commit has its manager run it later.
 using System.Collections.Generic;
-using Android.OS;
 
 namespace Android.Support.V4.App
 {
@@ -54,7 +53,7 @@ namespace Android.Support.V4.App
         public int Commit()
         {
             var index = _addToBackStack ? _manager.BackStackEntryCount : -1;
-            Looper.MainLooper.Post(() => _manager.Execute(_ops, _addToBackStack));
+            _manager.Enqueue(_ops, _addToBackStack);
             return index;
         }
     }

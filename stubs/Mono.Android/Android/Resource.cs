@@ -1,4 +1,4 @@
-// Android stand-in: android.R, the framework's resource ids (those the app names).
+// Android stand-in: android.R, the framework's resource ids (those the app and the stand-ins name).
 namespace Android
 {
     public sealed class Resource
@@ -9,6 +9,13 @@ namespace Android
             public const int FadeOut = 17432577;
             public const int SlideInLeft = 17432578;
             public const int SlideOutRight = 17432579;
+        }
+
+        public sealed class Id
+        {
+            public const int Button1 = 16908313;
+            public const int Button2 = 16908314;
+            public const int Button3 = 16908315;
         }
     }
 }

@@ -7,6 +7,7 @@ using Android.App;
 using Android.OS;
 using Fines.Api;
 using Fines.Common.Platforms;
+using Fines.Common.Time;
 using Fines.Data;
 using Fines.Tests.Api;
 using MvvmCross.Platform;
@@ -111,6 +112,7 @@ namespace Fines.Tests.Jobs
             FinesApi.ApiRoot = _apiRoot;
             Build.VERSION.SdkInt = _sdkInt;
             KeyguardManager.KeyguardSecure = false;
+            Clock.Source = () => DateTime.Now;
             if (Directory.Exists(DataFolder))
                 Directory.Delete(DataFolder, true);
         }
