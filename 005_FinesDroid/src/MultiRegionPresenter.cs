@@ -1,5 +1,6 @@
 using System;
 using Android.Content;
+using Android.Support.V4.App;
 using Fines.Core.Hints;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Core.Views;
@@ -10,9 +11,10 @@ using MvvmCross.Platform;
 namespace Fines.Droid
 {
     /// <summary>
-    /// Shows view models with an activity view as activities, and those with a fragment view in
-    /// the registered host (MenuView). A screen whose view model is ISkipForNavigation is finished
-    /// when the next one opens, so Back skips it.
+    /// Shows view models with an activity view as activities, and the menu's roots (fragment views)
+    /// in the registered host (MenuView). Any other fragment view opens over the top activity, and
+    /// Back returns to it. A screen whose view model is ISkipForNavigation is finished when the next
+    /// activity opens, so Back skips it.
     /// </summary>
     public class MultiRegionPresenter : MvxAndroidViewPresenter, IMultiRegionPresenter
     {
@@ -25,12 +27,13 @@ namespace Fines.Droid
 
         public override void Show(MvxViewModelRequest request)
         {
-            var viewType = Mvx.Resolve<MvxAndroidViewsContainer>().GetViewType(request.ViewModelType);
-            if (typeof(MvxFragment).IsAssignableFrom(viewType))
+            var fragment = CreateFragment(request);
+            if (fragment != null)
             {
-                var fragment = (MvxFragment)Activator.CreateInstance(viewType);
-                fragment.ViewModel = MvxViewModelLoader.LoadViewModel(request);
-                _host.Show(fragment);
+                ((FragmentActivity)Activity).SupportFragmentManager.BeginTransaction()
+                    .Add(Android.Resource.Id.Content, fragment)
+                    .AddToBackStack(null)
+                    .Commit();
                 return;
             }
 
@@ -60,7 +63,7 @@ namespace Fines.Droid
             }
             else if (hint is ShowMenuRootPresentationHint)
             {
-                Show(((ShowMenuRootPresentationHint)hint).CreateViewModelRequest());
+                _host.Show(CreateFragment(((ShowMenuRootPresentationHint)hint).CreateViewModelRequest()));
             }
             else if (hint is HideMenuPresentationHint)
             {
@@ -74,6 +77,17 @@ namespace Fines.Droid
             {
                 base.ChangePresentation(hint);
             }
+        }
+
+        /// <summary>The request's fragment view with its view model; null when the view is an activity.</summary>
+        private static MvxFragment CreateFragment(MvxViewModelRequest request)
+        {
+            var viewType = Mvx.Resolve<MvxAndroidViewsContainer>().GetViewType(request.ViewModelType);
+            if (!typeof(MvxFragment).IsAssignableFrom(viewType))
+                return null;
+            var fragment = (MvxFragment)Activator.CreateInstance(viewType);
+            fragment.ViewModel = MvxViewModelLoader.LoadViewModel(request);
+            return fragment;
         }
 
         public override void Close(IMvxViewModel viewModel)

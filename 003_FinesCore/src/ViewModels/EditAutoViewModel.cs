@@ -60,6 +60,7 @@ namespace Fines.Core.ViewModels
 			Init();
 			_auto = autoId <= 0 ? new Auto() : await _documentRepository.FindAuto(autoId);
 			Tracker.LogEvent(_auto.IsNew ? "Auto.New" : "Auto.Edit");
+			RaisePropertyChanged(() => DeleteCommand);
 
 			_passportNumberField.Value = _auto.PassportNumber;
 			_plateNumberField.Value = _auto.PlateNumber;

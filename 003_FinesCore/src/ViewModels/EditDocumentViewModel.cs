@@ -54,8 +54,8 @@ namespace Fines.Core.ViewModels
         {
             get
             {
-                // Built with CanDelete as its can-execute check; nothing here re-raises it, so the
-                // button state is whatever CanDelete returned when the binding last asked.
+                // Built with CanDelete as its can-execute check; the subclasses raise DeleteCommand's
+                // change once their document is loaded, so that bindings ask CanDelete again.
                 _deleteCommand = _deleteCommand ?? new MvxCommand(DoDeleteCommand, CanDelete);
                 return _deleteCommand;
             }
@@ -160,6 +160,7 @@ namespace Fines.Core.ViewModels
                 _driver = await _documentRepository.FindDriver(id);
                 Tracker.LogEvent("Driver.Edit");
             }
+            RaisePropertyChanged(() => DeleteCommand);
 
             _nameFieldViewModel.Value = _driver.Name;
             _licenceNumberFieldViewModel.Value = _driver.LicenseNumber;

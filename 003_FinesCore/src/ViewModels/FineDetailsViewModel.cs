@@ -30,6 +30,8 @@ namespace Fines.Core.ViewModels
 		private readonly IBillService _billService;
 		private readonly IMvxMessenger _messenger;
 		private MvxCommand _payCommand;
+		private MvxSubscriptionToken _finesUpdateSubToken;
+		private long _id;
 
 		public FineDetailsViewModel(IFineRepository fineRepository, IFinesApi finesApi, IPhotosService photosService,
 			IBillService billService, IMvxMessenger messenger)
@@ -47,6 +49,8 @@ namespace Fines.Core.ViewModels
 		/// <summary>Null when the fine has no payment transaction.</summary>
 		public PaymentFineInfoItem Payment { get; private set; }
 		public List<PhotoReadyItem> Photos { get; private set; }
+		/// <summary>The fine is payable and not paid yet: only then does PayCommand go on.</summary>
+		public bool CanPay => Fine != null && Fine.CanPay && Fine.Status == FineStatus.NotPaid;
 
 		public ICommand PayCommand
 		{
@@ -60,7 +64,17 @@ namespace Fines.Core.ViewModels
 		public async void Init(long id)
 		{
 			Tracker.LogEvent("Fines.ViewDetails");
-			Fine = await _fineRepository.FindFine(id);
+			_id = id;
+			await LoadFine();
+			// Paying marks the fine and an update brings its payment: both are shown as they come.
+			_finesUpdateSubToken = _messenger.SubscribeOnMainThread<FinesUpdateMessage>(async message => await LoadFine());
+
+			await LoadPhotos();
+		}
+
+		private async Task LoadFine()
+		{
+			Fine = await _fineRepository.FindFine(_id);
 
 			Status = Fine.Status == FineStatus.Redeemed ? FineInfoStatus.Redeemed
 				: Fine.Status == FineStatus.Paid ? FineInfoStatus.Paid
@@ -74,8 +88,7 @@ namespace Fines.Core.ViewModels
 			RaisePropertyChanged(() => Status);
 			RaisePropertyChanged(() => Amount);
 			RaisePropertyChanged(() => Payment);
-
-			await LoadPhotos();
+			RaisePropertyChanged(() => CanPay);
 		}
 
 		/// <summary>
@@ -115,7 +128,7 @@ namespace Fines.Core.ViewModels
 
 		private void DoPayCommand()
 		{
-			if (Fine == null || !Fine.CanPay || Fine.Status != FineStatus.NotPaid)
+			if (!CanPay)
 				return;
 
 			Tracker.LogEvent("Pay.Init", new Dictionary<string, object> { { "Count", 1 }, { "Source", "FineDetails" } });

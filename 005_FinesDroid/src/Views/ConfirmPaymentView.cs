@@ -4,8 +4,8 @@ using Android.Content.PM;
 namespace Fines.Droid.Views
 {
     /// <summary>
-    /// Confirmation of a payment: the chosen fines, the discount, fee and total, and the payer's
-    /// name.
+    /// Confirmation of a payment: the chosen fines (those it can't pay or discount marked), the
+    /// discount, fee and total, the payer's name, the user agreement and cancel.
     /// </summary>
     [Activity(Label = "Подтверждение данных", Theme = "@style/FinesTheme", ScreenOrientation = ScreenOrientation.Portrait)]
     public class ConfirmPaymentView : MvxActionBarActivity

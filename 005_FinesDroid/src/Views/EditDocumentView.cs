@@ -10,8 +10,8 @@ namespace Fines.Droid.Views
 {
     /// <summary>
     /// Base of the screens that edit one document: a row (label and value box) for each of the view
-    /// model's fields, and a save button enabled while the document is valid. Document numbers are
-    /// checked and formatted as they are typed.
+    /// model's fields, a save button enabled while the document is valid and a delete button for a
+    /// saved one. Document numbers are checked and formatted as they are typed.
     /// </summary>
     public abstract class EditDocumentView : MvxActionBarActivity
     {

@@ -4,7 +4,8 @@ using Android.Content.PM;
 namespace Fines.Droid.Views
 {
     /// <summary>
-    /// One fine: its status, amount and discount, and its photos once they are downloaded.
+    /// One fine: its status, amount and discount, a paid fine's payment with its receipt, and its
+    /// photos once they are downloaded.
     /// </summary>
     [Activity(Label = "Штраф", Theme = "@style/FinesTheme", ScreenOrientation = ScreenOrientation.Portrait)]
     public class FineDetailsView : MvxActionBarActivity

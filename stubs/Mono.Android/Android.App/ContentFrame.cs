@@ -1,4 +1,4 @@
-// Android stand-in: the frame that holds an activity's or dialog's content view (Android's content FrameLayout).
+// Android stand-in: the frame that holds an activity's or dialog's content view (Android's content FrameLayout, android.R.id.content).
 using Android.Content;
 using Android.Views;
 
@@ -8,6 +8,7 @@ namespace Android.App
     {
         public ContentFrame(Context context) : base(context)
         {
+            Id = Android.Resource.Id.Content;
         }
 
         public void SetContent(View view)

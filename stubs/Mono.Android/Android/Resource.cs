@@ -10,5 +10,10 @@ namespace Android
             public const int SlideInLeft = 17432578;
             public const int SlideOutRight = 17432579;
         }
+
+        public sealed class Id
+        {
+            public const int Content = 16908290;
+        }
     }
 }

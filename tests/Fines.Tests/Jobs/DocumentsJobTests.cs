@@ -60,6 +60,28 @@ namespace Fines.Tests.Jobs
             AssertServiceShows(1003, 1004);
         }
 
+        [Fact]
+        public void SavedDocumentsAreDeletedFromTheirEditScreens()
+        {
+            StartApp();
+            CompleteFirstRun();
+            Phone.TapItem("lvMenuItems", 4);
+            WaitFor("fragments: MyDocumentsView");
+            Phone.Tap("my_documents_license_addbutton");
+            WaitFor("btnDelete text=\"Удалить\" enabled=false");
+            Phone.Back();
+
+            Phone.TapItem("my_documents_licenses_list", 0);
+            WaitFor("btnDelete text=\"Удалить\"\n");
+            Phone.Tap("btnDelete");
+            Assert.True(Phone.WaitFor(s => s.StartsWith("MenuView") && !s.Contains("tvDriverName"), TimeSpan.FromSeconds(20)), Screen());
+            Phone.TapItem("my_documents_autos_list", 0);
+            WaitFor("btnDelete text=\"Удалить\"\n");
+            Phone.Tap("btnDelete");
+            Assert.True(Phone.WaitFor(s => s.StartsWith("MenuView") && !s.Contains("tvAutoName"), TimeSpan.FromSeconds(20)), Screen());
+            AssertServiceShows();
+        }
+
         /// <summary>The fines the service shows this phone, once its documents are synced.</summary>
         private void AssertServiceShows(params long[] fineIds)
         {

@@ -3,18 +3,24 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
+using Android.Support.V4.App;
+using Fines.Core.ViewModels;
 using Fines.Data.Models;
+using Fines.Droid;
 using Fines.Data.Repositories;
+using MvvmCross.Droid.Support.V4;
 using MvvmCross.Platform;
+using MvvmCross.Platform.Droid.Platform;
 using Xunit;
 
 namespace Fines.Tests.Jobs
 {
     /// <summary>
-    /// Paying fines: the confirmation, the payment form, linking the card with its PIN, paying with the
-    /// saved card (PIN or device lock), the success screen with the bill, and the saved cards list. Each
-    /// phone went through the first run with the vehicle passport 77УА123456, whose fines are 1001 (3
-    /// days old, 500 discounted to 250; item 1 of the list) and 1002 (40 days old, 1500; item 2).
+    /// Paying fines: the confirmation (with fines it can't pay, and the agreement), the payment form,
+    /// linking the card with its PIN, paying with the saved card (PIN or device lock), the success
+    /// screen with the bill, a paid fine's payment and receipt, and the saved cards list. Each phone
+    /// went through the first run with the vehicle passport 77УА123456, whose fines are 1001 (3 days
+    /// old, 500 discounted to 250; item 1 of the list) and 1002 (40 days old, 1500; item 2).
     /// </summary>
     public class PaymentJobTests : PhoneTest
     {
@@ -155,15 +161,7 @@ namespace Fines.Tests.Jobs
         [Fact]
         public void SuccessScreenSendsTheBillToTheAddressGiven()
         {
-            StartApp();
-            CompleteFirstRun();
-            PayWithTheForm(1);
-            WaitFor("LinkCardConfirmView");
-            Phone.Tap("btnSkip");
-            WaitFor("Если вы не сохраните карту");
-            Answer(true);
-
-            WaitFor("SuccessPaymentView");
+            PayWithoutSavingTheCard();
             Phone.Tap("btnSendBill");
             WaitFor("Укажите e-mail");
             Answer(true, "");
@@ -176,6 +174,69 @@ namespace Fines.Tests.Jobs
             Answer(true);
             Phone.Tap("btnClose");
             WaitFor("FineDetailsView");
+        }
+
+        [Fact]
+        public void PaidFineShowsItsPaymentAndSendsItsReceipt()
+        {
+            PayWithoutSavingTheCard();
+            Phone.Tap("btnClose");
+            WaitFor("btnPay text=\"Оплатить\" visibility=gone");
+
+            // The payment comes with the next update from the service.
+            Phone.Back();
+            WaitFor("MenuView");
+            Phone.Tap("btnRefresh");
+            Phone.TapItem("lvMenuItems", 2);
+            WaitFor("tvFineStatus text=\"оплачен\"");
+            Phone.TapItem("lvAutoFines", 1);
+            var details = WaitFor("tvPaymentId text=\"900000001\"");
+            Assert.Contains("tvPaymentProvider text=\"MONETA.RU\"", details);
+            Assert.Contains("tvPaymentPhone text=\"+7 (800) 000-00-00\"", details);
+            Assert.Contains("btnPay text=\"Оплатить\" visibility=gone", details);
+
+            Phone.Tap("btnRequestBill");
+            WaitFor("Укажите e-mail");
+            Answer(true, "ivanov");
+            WaitFor("Не удалось отправить квитанцию");
+            Answer(true);
+            Phone.Tap("btnRequestBill");
+            WaitFor("Укажите e-mail");
+            Answer(true, "ivanov@example.ru");
+            WaitFor("Квитанция отправлена на ivanov@example.ru");
+        }
+
+        [Fact]
+        public void ConfirmationMarksFinesThatCannotBePaidAndOpensTheAgreementOverIt()
+        {
+            StartApp();
+            CompleteFirstRun();
+            // 1002 is paid elsewhere; the phone still lists it, and the car's fines are paid together.
+            SetPayState(PhoneApi().CreateTransactionAsync(new long[] { 1002 }).GetAwaiter().GetResult().TransactionId, "Paid");
+            // The fines list shows no pay button on a document's row yet: the row's command is run.
+            Phone.Run(() =>
+            {
+                var list = ((FragmentActivity)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity).SupportFragmentManager.FindFragmentById(Resource.Id.ContentLayout);
+                ((FinesListViewModel)((MvxFragment)list).ViewModel).FineContainer.Autos[0].PayCommand.Execute(null);
+            });
+
+            var screen = WaitFor("btnConfirm text=\"Оплатить\"\n");
+            Assert.Contains("tvDisabledNotice text=\"Отмеченные штрафы сейчас нельзя оплатить, они не войдут в платёж\"\n", screen);
+            Assert.Contains("tvTotal text=\"280₽\"", screen);
+            var marked = screen.IndexOf("tvFineDisabled text=\"Нельзя оплатить\"\n");
+            Assert.True(marked > screen.IndexOf("18810177250101000022") && marked == screen.LastIndexOf("tvFineDisabled text=\"Нельзя оплатить\"\n"), screen);
+
+            Phone.Tap("tvUserAgreement");
+            screen = WaitFor("fragments: HtmlContentView");
+            Assert.StartsWith("ConfirmPaymentView", screen);
+            Assert.Contains("wvHtmlContent url=\"https://payments.example/content/agreement.html\"", screen);
+            Phone.Back();
+            screen = Screen();
+            Assert.StartsWith("ConfirmPaymentView", screen);
+            Assert.DoesNotContain("HtmlContentView", screen);
+
+            Phone.Tap("btnCancel");
+            WaitFor("MenuView");
         }
 
         [Fact]
@@ -218,6 +279,19 @@ namespace Fines.Tests.Jobs
         private void PayWithTheForm(int item)
         {
             SetPayState(OpenTheForm(item), "Paid");
+        }
+
+        /// <summary>After the first run, 1001 paid with the form without saving the card: on the success screen.</summary>
+        private void PayWithoutSavingTheCard()
+        {
+            StartApp();
+            CompleteFirstRun();
+            PayWithTheForm(1);
+            WaitFor("LinkCardConfirmView");
+            Phone.Tap("btnSkip");
+            WaitFor("Если вы не сохраните карту");
+            Answer(true);
+            WaitFor("SuccessPaymentView");
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using MvvmCross.Binding.Droid.BindingContext;
 namespace Fines.Droid.Views.Fragments
 {
 	/// <summary>
-	/// Fragment showing a help page (FAQ) from the web under its title.
+	/// Fragment showing a page from the web (the FAQ, the payment agreement) under its title.
 	/// </summary>
 	public class HtmlContentView : MvxBaseFragment
 	{
