@@ -43,42 +43,48 @@ namespace Fines.Droid
 
 		public partial class Id
 		{
-			// aapt resource value: 0x7F05003D
-			public const int ContentLayout = 2131034173;
+			// aapt resource value: 0x7F050040
+			public const int ContentLayout = 2131034176;
 			// aapt resource value: 0x7F050000
 			public const int MvxBindingTagUnique = 2131034112;
-			// aapt resource value: 0x7F050036
-			public const int btnAddFine = 2131034166;
-			// aapt resource value: 0x7F05004A
-			public const int btnClose = 2131034186;
+			// aapt resource value: 0x7F050038
+			public const int btnAddDocument = 2131034168;
+			// aapt resource value: 0x7F050039
+			public const int btnAddFine = 2131034169;
+			// aapt resource value: 0x7F05004D
+			public const int btnClose = 2131034189;
 			// aapt resource value: 0x7F050014
 			public const int btnConfirm = 2131034132;
-			// aapt resource value: 0x7F050053
-			public const int btnDone = 2131034195;
+			// aapt resource value: 0x7F050056
+			public const int btnDone = 2131034198;
 			// aapt resource value: 0x7F050017
 			public const int btnFindFine = 2131034135;
 			// aapt resource value: 0x7F05001F
 			public const int btnGo = 2131034143;
-			// aapt resource value: 0x7F050048
-			public const int btnNewCard = 2131034184;
+			// aapt resource value: 0x7F05004B
+			public const int btnNewCard = 2131034187;
 			// aapt resource value: 0x7F050026
 			public const int btnPay = 2131034150;
-			// aapt resource value: 0x7F050031
-			public const int btnRefresh = 2131034161;
+			// aapt resource value: 0x7F050029
+			public const int btnPayDocument = 2131034153;
+			// aapt resource value: 0x7F05002B
+			public const int btnPayFine = 2131034155;
+			// aapt resource value: 0x7F050033
+			public const int btnRefresh = 2131034163;
 			// aapt resource value: 0x7F05001D
 			public const int btnSave = 2131034141;
-			// aapt resource value: 0x7F050039
-			public const int btnSaveCard = 2131034169;
-			// aapt resource value: 0x7F050049
-			public const int btnSendBill = 2131034185;
+			// aapt resource value: 0x7F05003C
+			public const int btnSaveCard = 2131034172;
+			// aapt resource value: 0x7F05004C
+			public const int btnSendBill = 2131034188;
 			// aapt resource value: 0x7F050020
 			public const int btnSkip = 2131034144;
-			// aapt resource value: 0x7F050054
-			public const int btnStart = 2131034196;
-			// aapt resource value: 0x7F05004D
-			public const int btn_pin_ok = 2131034189;
-			// aapt resource value: 0x7F05003C
-			public const int drawerLayout = 2131034172;
+			// aapt resource value: 0x7F050057
+			public const int btnStart = 2131034199;
+			// aapt resource value: 0x7F050050
+			public const int btn_pin_ok = 2131034192;
+			// aapt resource value: 0x7F05003F
+			public const int drawerLayout = 2131034175;
 			// aapt resource value: 0x7F05001B
 			public const int etFieldValue = 2131034139;
 			// aapt resource value: 0x7F050003
@@ -95,44 +101,44 @@ namespace Fines.Droid
 			public const int etPlateNumber = 2131034114;
 			// aapt resource value: 0x7F050015
 			public const int etStatementNumber = 2131034133;
-			// aapt resource value: 0x7F05004E
-			public const int et_password1 = 2131034190;
+			// aapt resource value: 0x7F050051
+			public const int et_password1 = 2131034193;
+			// aapt resource value: 0x7F050052
+			public const int et_password2 = 2131034194;
 			// aapt resource value: 0x7F05004F
-			public const int et_password2 = 2131034191;
-			// aapt resource value: 0x7F05004C
-			public const int et_pin = 2131034188;
-			// aapt resource value: 0x7F05002A
-			public const int ivPhoto = 2131034154;
+			public const int et_pin = 2131034191;
+			// aapt resource value: 0x7F05002C
+			public const int ivPhoto = 2131034156;
 			// aapt resource value: 0x7F05001C
 			public const int llFields = 2131034140;
-			// aapt resource value: 0x7F050032
-			public const int lvAutoFines = 2131034162;
-			// aapt resource value: 0x7F050047
-			public const int lvCards = 2131034183;
+			// aapt resource value: 0x7F050034
+			public const int lvAutoFines = 2131034164;
+			// aapt resource value: 0x7F05004A
+			public const int lvCards = 2131034186;
+			// aapt resource value: 0x7F050037
+			public const int lvCustomFines = 2131034167;
 			// aapt resource value: 0x7F050035
-			public const int lvCustomFines = 2131034165;
-			// aapt resource value: 0x7F050033
-			public const int lvDriverFines = 2131034163;
+			public const int lvDriverFines = 2131034165;
 			// aapt resource value: 0x7F05000F
 			public const int lvFines = 2131034127;
-			// aapt resource value: 0x7F05003F
-			public const int lvMenuItems = 2131034175;
-			// aapt resource value: 0x7F050052
-			public const int lvPages = 2131034194;
+			// aapt resource value: 0x7F050042
+			public const int lvMenuItems = 2131034178;
+			// aapt resource value: 0x7F050055
+			public const int lvPages = 2131034197;
 			// aapt resource value: 0x7F050008
 			public const int lvPaymentCards = 2131034120;
 			// aapt resource value: 0x7F050025
 			public const int lvPhotos = 2131034149;
-			// aapt resource value: 0x7F050042
-			public const int my_documents_autos_addbutton = 2131034178;
-			// aapt resource value: 0x7F050041
-			public const int my_documents_autos_list = 2131034177;
+			// aapt resource value: 0x7F050045
+			public const int my_documents_autos_addbutton = 2131034181;
 			// aapt resource value: 0x7F050044
-			public const int my_documents_license_addbutton = 2131034180;
-			// aapt resource value: 0x7F050043
-			public const int my_documents_licenses_list = 2131034179;
-			// aapt resource value: 0x7F05003E
-			public const int navigation_view = 2131034174;
+			public const int my_documents_autos_list = 2131034180;
+			// aapt resource value: 0x7F050047
+			public const int my_documents_license_addbutton = 2131034183;
+			// aapt resource value: 0x7F050046
+			public const int my_documents_licenses_list = 2131034182;
+			// aapt resource value: 0x7F050041
+			public const int navigation_view = 2131034177;
 			// aapt resource value: 0x7F05000D
 			public const int toolbar = 2131034125;
 			// aapt resource value: 0x7F05000B
@@ -143,12 +149,12 @@ namespace Fines.Droid
 			public const int tvAutoPassport = 2131034119;
 			// aapt resource value: 0x7F050006
 			public const int tvAutoPlate = 2131034118;
-			// aapt resource value: 0x7F050045
-			public const int tvCardName = 2131034181;
+			// aapt resource value: 0x7F050048
+			public const int tvCardName = 2131034184;
 			// aapt resource value: 0x7F050018
 			public const int tvCustomFineLoading = 2131034136;
-			// aapt resource value: 0x7F050034
-			public const int tvCustomFines = 2131034164;
+			// aapt resource value: 0x7F050036
+			public const int tvCustomFines = 2131034166;
 			// aapt resource value: 0x7F050010
 			public const int tvDiscount = 2131034128;
 			// aapt resource value: 0x7F05000C
@@ -165,54 +171,54 @@ namespace Fines.Droid
 			public const int tvFee = 2131034129;
 			// aapt resource value: 0x7F050023
 			public const int tvFineAmount = 2131034147;
-			// aapt resource value: 0x7F050029
-			public const int tvFineDate = 2131034153;
+			// aapt resource value: 0x7F05002A
+			public const int tvFineDate = 2131034154;
 			// aapt resource value: 0x7F050021
 			public const int tvFineDescription = 2131034145;
 			// aapt resource value: 0x7F050024
 			public const int tvFineDiscount = 2131034148;
 			// aapt resource value: 0x7F050022
 			public const int tvFineStatus = 2131034146;
+			// aapt resource value: 0x7F050031
+			public const int tvFinesLoading = 2131034161;
+			// aapt resource value: 0x7F050032
+			public const int tvFinesRefreshing = 2131034162;
 			// aapt resource value: 0x7F05002F
-			public const int tvFinesLoading = 2131034159;
-			// aapt resource value: 0x7F050030
-			public const int tvFinesRefreshing = 2131034160;
-			// aapt resource value: 0x7F05002D
-			public const int tvFinesTitle = 2131034157;
-			// aapt resource value: 0x7F050037
-			public const int tvHtmlTitle = 2131034167;
+			public const int tvFinesTitle = 2131034159;
+			// aapt resource value: 0x7F05003A
+			public const int tvHtmlTitle = 2131034170;
 			// aapt resource value: 0x7F05000E
 			public const int tvLoading = 2131034126;
-			// aapt resource value: 0x7F05003B
-			public const int tvMenuBadge = 2131034171;
-			// aapt resource value: 0x7F05003A
-			public const int tvMenuTitle = 2131034170;
+			// aapt resource value: 0x7F05003E
+			public const int tvMenuBadge = 2131034174;
+			// aapt resource value: 0x7F05003D
+			public const int tvMenuTitle = 2131034173;
 			// aapt resource value: 0x7F050009
 			public const int tvNoCards = 2131034121;
-			// aapt resource value: 0x7F050051
-			public const int tvPageTitle = 2131034193;
-			// aapt resource value: 0x7F05002C
-			public const int tvPhotoError = 2131034156;
-			// aapt resource value: 0x7F05002B
-			public const int tvPhotoLoading = 2131034155;
+			// aapt resource value: 0x7F050054
+			public const int tvPageTitle = 2131034196;
 			// aapt resource value: 0x7F05002E
-			public const int tvPushWarning = 2131034158;
-			// aapt resource value: 0x7F050040
-			public const int tvSectionTitle = 2131034176;
+			public const int tvPhotoError = 2131034158;
+			// aapt resource value: 0x7F05002D
+			public const int tvPhotoLoading = 2131034157;
+			// aapt resource value: 0x7F050030
+			public const int tvPushWarning = 2131034160;
+			// aapt resource value: 0x7F050043
+			public const int tvSectionTitle = 2131034179;
 			// aapt resource value: 0x7F050016
 			public const int tvStatementDate = 2131034134;
 			// aapt resource value: 0x7F05000A
 			public const int tvStatementNumber = 2131034122;
 			// aapt resource value: 0x7F050012
 			public const int tvTotal = 2131034130;
-			// aapt resource value: 0x7F050050
-			public const int tv_error = 2131034192;
-			// aapt resource value: 0x7F05004B
-			public const int tv_prompt = 2131034187;
-			// aapt resource value: 0x7F050038
-			public const int wvHtmlContent = 2131034168;
-			// aapt resource value: 0x7F050046
-			public const int wvPaymentForm = 2131034182;
+			// aapt resource value: 0x7F050053
+			public const int tv_error = 2131034195;
+			// aapt resource value: 0x7F05004E
+			public const int tv_prompt = 2131034190;
+			// aapt resource value: 0x7F05003B
+			public const int wvHtmlContent = 2131034171;
+			// aapt resource value: 0x7F050049
+			public const int wvPaymentForm = 2131034185;
 		}
 
 		public partial class Layout

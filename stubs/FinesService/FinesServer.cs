@@ -313,11 +313,16 @@ namespace FinesService
 
         /// <summary>
         /// The register's fine as this phone sees it: its own mark as the status, photo URLs on
-        /// this service.
+        /// this service, and no vehicle passport or licence number that the phone has not set (a
+        /// fine it sees only because it added it comes with neither).
         /// </summary>
         private static JsonObject ForPhone(JsonObject fine, Call c)
         {
             var result = fine.DeepClone().AsObject();
+            if (!c.Phone.Vehicles.Contains((string)fine["vehiclePassport"]))
+                result.Remove("vehiclePassport");
+            if (!c.Phone.Licences.Contains((string)fine["licenseNumber"]))
+                result.Remove("licenseNumber");
             if (c.Phone.Marks.TryGetValue((long)fine["id"], out var mark))
                 result["status"] = mark;
             if (fine["photos"] != null)

@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using Android.Views;
+using Fines.Core.Models;
 using MvvmCross.Binding.Droid.Views;
 
 namespace Fines.Droid.CustomControls
 {
     /// <summary>
     /// Shows a list of groups (each an IEnumerable, itself its header's data) as one flat list of
-    /// FlatItems: a group's header, then its items. ItemsSource reads back the flat list.
+    /// FlatItems: a group's header, then its items (none for a collapsed fines group). ItemsSource
+    /// reads back the flat list.
     /// </summary>
     public class BindableGroupListAdapter : MvxAdapter
     {
@@ -28,6 +30,10 @@ namespace Fines.Droid.CustomControls
         private static IEnumerable<FlatItem> Flatten(IEnumerable group)
         {
             yield return new FlatItem(group, true);
+            if ((group as FineDocumentItem)?.Collapsed == true)
+            {
+                yield break;
+            }
             foreach (var item in group)
             {
                 yield return new FlatItem(item, false);

@@ -9,7 +9,7 @@ namespace Fines.Droid.CustomControls
     /// <summary>
     /// A bindable list of groups shown flat, each group's header (local:MvxGroupItemTemplate) before its
     /// items (local:MvxItemTemplate). One item is checked at a time; ItemClick runs with the item
-    /// touched, and headers do nothing.
+    /// touched, and GroupClick with the group whose header is touched.
     /// </summary>
     public class BindableGroupListView : MvxListView
     {
@@ -23,12 +23,20 @@ namespace Fines.Droid.CustomControls
                 var name = template.Substring(template.IndexOf('/') + 1);
                 ((BindableGroupListAdapter)Adapter).GroupTemplateId = context.Resources.GetIdentifier(name, "layout", context.PackageName);
             }
+            ((AdapterView)this).ItemClick += (sender, e) => ExecuteCommandOnFlatItem(GroupClick, e.Position, true);
         }
+
+        public ICommand GroupClick { get; set; }
 
         protected override void ExecuteCommandOnItem(ICommand command, int position)
         {
+            ExecuteCommandOnFlatItem(command, position, false);
+        }
+
+        private void ExecuteCommandOnFlatItem(ICommand command, int position, bool header)
+        {
             var flatItem = (BindableGroupListAdapter.FlatItem)Adapter.GetRawItem(position);
-            if (!flatItem.IsHeader && command != null && command.CanExecute(flatItem.Item))
+            if (flatItem.IsHeader == header && command != null && command.CanExecute(flatItem.Item))
             {
                 command.Execute(flatItem.Item);
             }

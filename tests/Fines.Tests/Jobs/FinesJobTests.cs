@@ -13,8 +13,9 @@ using Xunit;
 namespace Fines.Tests.Jobs
 {
     /// <summary>
-    /// The fines list (unpaid, paid, refreshed from the service), a fine's details with its photos,
-    /// adding a fine by its statement number, push messages, and the analytics of these jobs. Each
+    /// The fines list (unpaid, paid, refreshed from the service, a document's fines folded), a fine's
+    /// details with its photos, adding a fine by its statement number, adding a document, push
+    /// messages and their warning, and the analytics of these jobs. Each
     /// starts on a phone that went through the first run with the vehicle passport 77УА123456 (fines
     /// 1001 and 1002) and the licence 7701123456 (paid fine 1004). Each test has a service of its own,
     /// since paid fines stay paid and other tests pay fine 1001.
@@ -86,6 +87,65 @@ namespace Fines.Tests.Jobs
             // The service now counts fine 1006 among this phone's fines.
             var fines = PhoneApi().GetFinesAsync().GetAwaiter().GetResult();
             Assert.Contains(fines, f => f.Id == 1006);
+        }
+
+        [Fact]
+        public void ADocumentsFinesFoldOnATapOnItsNameAndStayFoldedAfterARestart()
+        {
+            StartApp();
+            CompleteFirstRun();
+            Phone.TapItem("lvAutoFines", 0);
+            Assert.True(Phone.WaitFor(s => !s.Contains("tvFineAmount"), TimeSpan.FromSeconds(20)), Screen());
+
+            StopApp();
+            StartApp();
+            WaitFor("tvDocumentName text=\"Мой автомобиль\"");
+            Assert.DoesNotContain("tvFineAmount", Screen());
+            Phone.TapItem("lvAutoFines", 0);
+            WaitFor("tvFineAmount text=\"1500₽\"");
+        }
+
+        [Fact]
+        public void AFineAddedByItsNumberAndPaidIsListedUnderAllPaid()
+        {
+            StartApp();
+            CompleteFirstRun();
+            // 1005 is on the licence 5002654321, which this phone does not have.
+            Phone.Tap("btnAddFine");
+            WaitFor("CustomFineView");
+            Phone.Type("etStatementNumber", "18810150250101000055");
+            Phone.Tap("btnFindFine");
+            WaitFor("ConfirmPaymentView");
+            var transaction = PhoneApi().CreateTransactionAsync(new long[] { 1005 }).GetAwaiter().GetResult();
+            Service.SetPayStateAsync(transaction.TransactionId, "Paid").GetAwaiter().GetResult();
+
+            Phone.Back();
+            WaitFor("MenuView");
+            Phone.TapItem("lvMenuItems", 2);
+            Phone.Tap("btnRefresh");
+            var paid = WaitFor("lvCustomFines\n            LinearLayout\n              TextView tvFineDate");
+            Assert.Contains("tvCustomFines text=\"Все оплаченные\"", paid);
+            Assert.Contains("tvFineAmount text=\"3000₽\"", paid);
+        }
+
+        [Fact]
+        public void AddDocumentOpensMyDocuments()
+        {
+            StartApp();
+            CompleteFirstRun();
+            Phone.Tap("btnAddDocument");
+            WaitFor("fragments: MyDocumentsView");
+        }
+
+        [Fact]
+        public void APhoneWithoutGoogleServicesWarnsThatPushMessagesAreOff()
+        {
+            GcmClient.GoogleServices = false;
+            StartApp();
+            CompleteFirstRun();
+            Assert.Contains("tvPushWarning text=\"Push-уведомления отключены\"\n", Screen());
+            Phone.Tap("tvPushWarning");
+            WaitFor("alert \"Push-уведомления отключены\": Чтобы получать уведомления о новых штрафах");
         }
 
         [Fact]

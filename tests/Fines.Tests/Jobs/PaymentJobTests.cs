@@ -11,8 +11,9 @@ using Xunit;
 namespace Fines.Tests.Jobs
 {
     /// <summary>
-    /// Paying fines: the confirmation, the payment form, linking the card with its PIN, paying with the
-    /// saved card (PIN or device lock), the success screen with the bill, and the saved cards list. Each
+    /// Paying fines: a document's fines from the list, the confirmation, the payment form, linking the
+    /// card with its PIN, paying with the saved card (PIN or device lock), the success screen with the
+    /// bill, and the saved cards list. Each
     /// phone went through the first run with the vehicle passport 77УА123456, whose fines are 1001 (3
     /// days old, 500 discounted to 250; item 1 of the list) and 1002 (40 days old, 1500; item 2).
     /// </summary>
@@ -45,6 +46,20 @@ namespace Fines.Tests.Jobs
             Assert.True(SpinWait.SpinUntil(() => SuggestedPayerName() == "Иванов Иван Иванович", TimeSpan.FromSeconds(10)));
             Phone.Back();
             WaitFor("FineDetailsView");
+        }
+
+        [Fact]
+        public void ADocumentsFinesArePaidFromTheList()
+        {
+            StartApp();
+            CompleteFirstRun();
+            Phone.Tap("btnPayDocument");
+
+            // 1001 with its discount and 1002; the fee is 2% of 1750.
+            var screen = WaitFor("btnConfirm text=\"Оплатить\"\n");
+            Assert.Contains("tvStatementNumber text=\"18810177250101000011\"", screen);
+            Assert.Contains("tvStatementNumber text=\"18810177250101000022\"", screen);
+            Assert.Contains("tvTotal text=\"1785₽\"", screen);
         }
 
         [Fact]

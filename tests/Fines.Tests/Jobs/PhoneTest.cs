@@ -9,6 +9,7 @@ using Fines.Api;
 using Fines.Common.Platforms;
 using Fines.Data;
 using Fines.Tests.Api;
+using Gcm.Client;
 using MvvmCross.Platform;
 using Xunit;
 
@@ -111,6 +112,7 @@ namespace Fines.Tests.Jobs
             FinesApi.ApiRoot = _apiRoot;
             Build.VERSION.SdkInt = _sdkInt;
             KeyguardManager.KeyguardSecure = false;
+            GcmClient.GoogleServices = true;
             if (Directory.Exists(DataFolder))
                 Directory.Delete(DataFolder, true);
         }
