@@ -3,24 +3,20 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
-using Android.Support.V4.App;
-using Fines.Core.ViewModels;
 using Fines.Data.Models;
-using Fines.Droid;
 using Fines.Data.Repositories;
-using MvvmCross.Droid.Support.V4;
 using MvvmCross.Platform;
-using MvvmCross.Platform.Droid.Platform;
 using Xunit;
 
 namespace Fines.Tests.Jobs
 {
     /// <summary>
-    /// Paying fines: the confirmation (with fines it can't pay, and the agreement), the payment form,
-    /// linking the card with its PIN, paying with the saved card (PIN or device lock), the success
-    /// screen with the bill, a paid fine's payment and receipt, and the saved cards list. Each phone
-    /// went through the first run with the vehicle passport 77УА123456, whose fines are 1001 (3 days
-    /// old, 500 discounted to 250; item 1 of the list) and 1002 (40 days old, 1500; item 2).
+    /// Paying fines: a document's fines from the list, the confirmation (with fines it can't pay, and
+    /// the agreement), the payment form, linking the card with its PIN, paying with the saved card (PIN
+    /// or device lock), the success screen with the bill, a paid fine's payment and receipt, and the
+    /// saved cards list. Each phone went through the first run with the vehicle passport 77УА123456,
+    /// whose fines are 1001 (3 days old, 500 discounted to 250; item 1 of the list) and 1002 (40 days
+    /// old, 1500; item 2).
     /// </summary>
     public class PaymentJobTests : PhoneTest
     {
@@ -51,6 +47,20 @@ namespace Fines.Tests.Jobs
             Assert.True(SpinWait.SpinUntil(() => SuggestedPayerName() == "Иванов Иван Иванович", TimeSpan.FromSeconds(10)));
             Phone.Back();
             WaitFor("FineDetailsView");
+        }
+
+        [Fact]
+        public void ADocumentsFinesArePaidFromTheList()
+        {
+            StartApp();
+            CompleteFirstRun();
+            Phone.Tap("btnPayDocument");
+
+            // 1001 with its discount and 1002; the fee is 2% of 1750.
+            var screen = WaitFor("btnConfirm text=\"Оплатить\"\n");
+            Assert.Contains("tvStatementNumber text=\"18810177250101000011\"", screen);
+            Assert.Contains("tvStatementNumber text=\"18810177250101000022\"", screen);
+            Assert.Contains("tvTotal text=\"1785₽\"", screen);
         }
 
         [Fact]
@@ -213,12 +223,7 @@ namespace Fines.Tests.Jobs
             CompleteFirstRun();
             // 1002 is paid elsewhere; the phone still lists it, and the car's fines are paid together.
             SetPayState(PhoneApi().CreateTransactionAsync(new long[] { 1002 }).GetAwaiter().GetResult().TransactionId, "Paid");
-            // The fines list shows no pay button on a document's row yet: the row's command is run.
-            Phone.Run(() =>
-            {
-                var list = ((FragmentActivity)Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity).SupportFragmentManager.FindFragmentById(Resource.Id.ContentLayout);
-                ((FinesListViewModel)((MvxFragment)list).ViewModel).FineContainer.Autos[0].PayCommand.Execute(null);
-            });
+            Phone.Tap("btnPayDocument");
 
             var screen = WaitFor("btnConfirm text=\"Оплатить\"\n");
             Assert.Contains("tvDisabledNotice text=\"Отмеченные штрафы сейчас нельзя оплатить, они не войдут в платёж\"\n", screen);

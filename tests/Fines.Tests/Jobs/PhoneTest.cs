@@ -10,6 +10,7 @@ using Fines.Common.Platforms;
 using Fines.Common.Time;
 using Fines.Data;
 using Fines.Tests.Api;
+using Gcm.Client;
 using MvvmCross.Platform;
 using Xunit;
 
@@ -113,6 +114,7 @@ namespace Fines.Tests.Jobs
             Build.VERSION.SdkInt = _sdkInt;
             KeyguardManager.KeyguardSecure = false;
             Clock.Source = () => DateTime.Now;
+            GcmClient.GoogleServices = true;
             if (Directory.Exists(DataFolder))
                 Directory.Delete(DataFolder, true);
         }
