@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Android.App;
-using Android.Util;
 using Fines.Data.Models;
 using Fines.Data.Services;
 using Fines.Tests.Api;
@@ -180,32 +178,18 @@ namespace Fines.Tests.Jobs
         [Fact]
         public void EventsOfTheFinesJobsReachTheAnalyticsSdks()
         {
-            var lines = new List<string>();
-            Action<string> written = line =>
-            {
-                lock (lines)
-                    lines.Add(line);
-            };
-            Log.Written += written;
-            try
+            var lines = Logged(() =>
             {
                 StartApp();
                 CompleteFirstRun();
                 Phone.Tap("btnAddFine");
                 WaitFor("CustomFineView");
-            }
-            finally
-            {
-                Log.Written -= written;
-            }
+            });
 
-            lock (lines)
-            {
-                Assert.Contains(lines, l => l.StartsWith("D/JNIEnv: CallStaticVoidMethod com/yandex/metrica/YandexMetrica.reportEvent(Ljava/lang/String;Ljava/lang/String;)V (\"Fines.ViewList\"")
-                    && l.Contains("\"Filter\":\"NotPaid\""));
-                Assert.Contains("D/JNIEnv: CallStaticVoidMethod com/yandex/metrica/YandexMetrica.reportEvent(Ljava/lang/String;)V (\"CustomFine.Init\")", lines);
-                Assert.Contains("D/JNIEnv: CallStaticVoidMethod com/dalnonix/Dalnonix.trackEvent(Ljava/lang/String;)V (\"CustomFine.Init\")", lines);
-            }
+            Assert.Contains(lines, l => l.StartsWith("D/JNIEnv: CallStaticVoidMethod com/yandex/metrica/YandexMetrica.reportEvent(Ljava/lang/String;Ljava/lang/String;)V (\"Fines.ViewList\"")
+                && l.Contains("\"Filter\":\"NotPaid\""));
+            Assert.Contains("D/JNIEnv: CallStaticVoidMethod com/yandex/metrica/YandexMetrica.reportEvent(Ljava/lang/String;)V (\"CustomFine.Init\")", lines);
+            Assert.Contains("D/JNIEnv: CallStaticVoidMethod com/dalnonix/Dalnonix.trackEvent(Ljava/lang/String;)V (\"CustomFine.Init\")", lines);
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Android.App;
-using Android.Util;
 using Fines.Common.Time;
 using Fines.Data.Models;
 using Xunit;
@@ -65,14 +63,7 @@ namespace Fines.Tests.Jobs
         [Fact]
         public void TheRatingPromptShowsOnTheCountedStartAndEachAnswerIsLogged()
         {
-            var lines = new List<string>();
-            Action<string> written = line =>
-            {
-                lock (lines)
-                    lines.Add(line);
-            };
-            Log.Written += written;
-            try
+            var lines = Logged(() =>
             {
                 StartApp();
                 CompleteFirstRun();
@@ -86,20 +77,13 @@ namespace Fines.Tests.Jobs
                 WaitFor("dialog \"Rate this app\"");
                 Answer(true);
                 Assert.DoesNotContain("dialog", Screen());
-            }
-            finally
-            {
-                Log.Written -= written;
-            }
+            });
 
-            lock (lines)
-            {
-                Assert.Contains("D/Insights: Track(Rate.Prompted)", lines);
-                Assert.Contains("D/Insights: Track(Rate.Later)", lines);
-                Assert.Contains("D/Insights: Track(Rate.UserAnswered, {Type=Later})", lines);
-                Assert.Contains("D/Insights: Track(Rate.Accepted)", lines);
-                Assert.Contains("D/Insights: Track(Rate.UserAnswered, {Type=Accepted})", lines);
-            }
+            Assert.Contains("D/Insights: Track(Rate.Prompted)", lines);
+            Assert.Contains("D/Insights: Track(Rate.Later)", lines);
+            Assert.Contains("D/Insights: Track(Rate.UserAnswered, {Type=Later})", lines);
+            Assert.Contains("D/Insights: Track(Rate.Accepted)", lines);
+            Assert.Contains("D/Insights: Track(Rate.UserAnswered, {Type=Accepted})", lines);
         }
 
         /// <summary>Quits and starts the app the given number of times, each time up to the menu.</summary>

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using Acr.UserDialogs;
 using Android.App;
 using Android.OS;
+using Android.Util;
 using Fines.Api;
 using Fines.Common.Platforms;
 using Fines.Common.Time;
@@ -101,6 +103,28 @@ namespace Fines.Tests.Jobs
         protected string Screen() => AndroidHost.Program.Show();
 
         protected void Answer(bool ok, string text = null) => AndroidHost.Program.Answer(ok, text);
+
+        /// <summary>Runs the steps and returns the log lines (Android.Util.Log) written meanwhile.</summary>
+        protected List<string> Logged(Action steps)
+        {
+            var lines = new List<string>();
+            Action<string> written = line =>
+            {
+                lock (lines)
+                    lines.Add(line);
+            };
+            Log.Written += written;
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                Log.Written -= written;
+            }
+            lock (lines)
+                return new List<string>(lines);
+        }
 
         /// <summary>The service as the app's phone sees it: a client with the app's own device.</summary>
         protected FinesApi PhoneApi() => new FinesApi(Phone.Run(() => Mvx.Resolve<IDevice>()));
