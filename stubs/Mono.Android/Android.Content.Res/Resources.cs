@@ -40,9 +40,9 @@ namespace Android.Content.Res
             // The framework's ids, by their Android names (button1), where the app has none of that name.
             foreach (var field in typeof(Android.Resource.Id).GetFields())
             {
-                var id = (int)field.GetValue(null);
-                _ids.TryAdd("id/" + field.Name.ToLowerInvariant(), id);
-                _names.TryAdd(id, "id/" + field.Name.ToLowerInvariant());
+                var (name, id) = ("id/" + field.Name.ToLowerInvariant(), (int)field.GetValue(null));
+                _ids.TryAdd(name, id);
+                _names.TryAdd(id, name);
             }
             foreach (var name in app.GetManifestResourceNames())
             {

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Android.App;
 using Fines.Common.Time;
 using Fines.Data.Models;
@@ -37,21 +36,14 @@ namespace Fines.Tests.Jobs
             Screen();
             // Fine 1002 is paid at the service: a refresh takes it off the list.
             PhoneApi().MarkFineAsync(1002, FineStatus.Paid).GetAwaiter().GetResult();
-            var trace = new StringWriter();
-            var error = Console.Error;
-            Console.SetError(trace);
-            try
+            var trace = Traced(() =>
             {
                 Phone.Home();
                 Assert.StartsWith("(home screen)", Screen());
                 Phone.Launch();
                 Assert.Contains("tvFineAmount text=\"1500₽\"", Screen());
-                Assert.DoesNotContain("API request: " + Service.Root + "fines" + Environment.NewLine, trace.ToString());
-            }
-            finally
-            {
-                Console.SetError(error);
-            }
+            });
+            Assert.DoesNotContain("API request: " + Service.Root + "fines" + Environment.NewLine, trace);
 
             Clock.Source = () => DateTime.Now.AddMinutes(11);
             Phone.Home();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Android.App;
 using Fines.Api;
 using Fines.Common.Extensions;
@@ -37,20 +36,10 @@ namespace Fines.Tests.Jobs
             Assert.Contains("WebView wvHtmlContent url=\"https://content.example/content/faq.html\"", faq);
 
             // The e-mail stand-in writes the e-mail it would hand to the mail app to the trace.
-            var trace = new StringWriter();
-            var error = Console.Error;
-            Console.SetError(trace);
-            try
-            {
-                Phone.TapItem("lvMenuItems", 8);
-            }
-            finally
-            {
-                Console.SetError(error);
-            }
+            var trace = Traced(() => Phone.TapItem("lvMenuItems", 8));
             var deviceId = Phone.Run(() => Mvx.Resolve<IDevice>().GetSecret().FormatMobileDeviceId());
-            Assert.Contains("Email to support@fines-app.example", trace.ToString());
-            Assert.Contains("[ID: " + deviceId + "]", trace.ToString());
+            Assert.Contains("Email to support@fines-app.example", trace);
+            Assert.Contains("[ID: " + deviceId + "]", trace);
         }
 
     }

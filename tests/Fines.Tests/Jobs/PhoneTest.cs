@@ -126,6 +126,23 @@ namespace Fines.Tests.Jobs
                 return new List<string>(lines);
         }
 
+        /// <summary>Runs the steps and returns the trace (standard error, where Mvx traces) written meanwhile.</summary>
+        protected string Traced(Action steps)
+        {
+            var trace = new StringWriter();
+            var error = Console.Error;
+            Console.SetError(trace);
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                Console.SetError(error);
+            }
+            return trace.ToString();
+        }
+
         /// <summary>The service as the app's phone sees it: a client with the app's own device.</summary>
         protected FinesApi PhoneApi() => new FinesApi(Phone.Run(() => Mvx.Resolve<IDevice>()));
 
