@@ -239,15 +239,15 @@ namespace Fines.Data.Repositories.Implementation
         {
             using (var db = Db.Get())
             {
-                // The mark is deleted first, even when its fine no longer exists, so a mark whose
-                // fine is gone is still removed from the queue.
-                await db.DeleteAsync(mark);
+                // The fine takes the mark's status before the mark is deleted, so a reading in between
+                // never sees the old status; a mark whose fine is gone is still removed from the queue.
                 var fine = await db.FindAsync<Fine>(mark.FineId);
-                if (fine == null)
-                    return;
-
-                fine.Status = mark.Status;
-                await db.UpdateAsync(fine);
+                if (fine != null)
+                {
+                    fine.Status = mark.Status;
+                    await db.UpdateAsync(fine);
+                }
+                await db.DeleteAsync(mark);
             }
         }
 
