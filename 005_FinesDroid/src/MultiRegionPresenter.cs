@@ -39,7 +39,7 @@ namespace Fines.Droid
 
             var intent = CreateIntentForRequest(request);
             string navigationMode = null;
-            request.ParameterValues?.TryGetValue("NavigationMode", out navigationMode);
+            request.PresentationValues?.TryGetValue("NavigationMode", out navigationMode);
             if (navigationMode == "ClearStack")
             {
                 intent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);

@@ -84,6 +84,16 @@ namespace Fines.Tests.Jobs
         }
 
         [Fact]
+        public void TheTourLeavesTheFirstRunScreensBehind()
+        {
+            StartApp();
+            EnterFirstDocuments();
+
+            Phone.Back();
+            Assert.StartsWith("(no activity)", Screen());
+        }
+
+        [Fact]
         public void UpdateTourIsShownOnceAfterAnUpdate()
         {
             StartApp();

@@ -64,6 +64,15 @@ namespace Fines.Tests.Jobs
         /// </summary>
         protected void CompleteFirstRun(string licence = "7701123456", string passport = "77УА123456")
         {
+            EnterFirstDocuments(licence, passport);
+            Phone.TapItem("lvPages", 5);
+            Phone.Tap("btnDone");
+            WaitFor("tvFineAmount text=\"500₽\"");
+        }
+
+        /// <summary>The first run's welcome and documents (the licence skipped when null), on to the tour.</summary>
+        protected void EnterFirstDocuments(string licence = "7701123456", string passport = "77УА123456")
+        {
             WaitFor("WelcomeScreenView");
             Phone.Tap("btnStart");
             WaitFor("EnterFirstAutoNumberView");
@@ -85,9 +94,6 @@ namespace Fines.Tests.Jobs
                 Phone.Tap("btnGo");
             }
             WaitFor("WalkthroughView");
-            Phone.TapItem("lvPages", 5);
-            Phone.Tap("btnDone");
-            WaitFor("tvFineAmount text=\"500₽\"");
         }
 
         /// <summary>Waits until the screen (with the open dialog) shows the text; returns it.</summary>
