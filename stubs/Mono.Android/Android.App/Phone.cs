@@ -25,6 +25,10 @@ namespace Android.App
 
         static Looper Loop => Looper.MainLooper;
 
+        // The app's open dialog that no Android window holds (the dialog stand-in's), as the line refusing a touch
+        // while it is open, else null: as on a phone, an open dialog takes every touch until it is answered.
+        public static Func<string> OpenDialogRefusal { get; set; }
+
         public static void Start(Assembly app, string dataDirectory)
         {
             Context.DataDirectory = dataDirectory;
@@ -159,15 +163,24 @@ namespace Android.App
 
         static string Title(IMenuItem item) => item.TitleFormatted?.ToString();
 
-        // A view of the open dialogs (newest first), else of the top activity, by its id's name.
-        static View Find(string idName)
+        // Refuses a touch while a system screen, the home screen or the app's dialog stand-in's dialog takes it.
+        static void CheckTouchable()
         {
             if (ActivityStack.SystemIntent != null) throw new InvalidOperationException("A system screen is open: " + ActivityStack.SystemIntent.Action);
             if (ActivityStack.AtHome) throw new InvalidOperationException("The home screen is showing");
+            if (OpenDialogRefusal?.Invoke() is string refusal) throw new InvalidOperationException(refusal);
+        }
+
+        // The index-th view (from 0, in the order the screen prints them) with the id's name, of the newest dialog
+        // when one shows (it takes the touches), else of the top activity.
+        static View Find(string idName, int index = 0)
+        {
+            CheckTouchable();
             var id = Resources.Current.GetIdentifier(idName, "id", null);
-            var roots = Dialog.Showing.AsEnumerable().Reverse().Select(d => d.ContentView).Append(ActivityStack.Top?.ContentView);
-            return (id == 0 ? null : roots.Select(r => r?.FindViewById(id)).FirstOrDefault(v => v != null))
-                ?? throw new InvalidOperationException("No view with id " + idName + " on the screen");
+            var root = Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : ActivityStack.Top?.ContentView;
+            return (id == 0 || root == null ? null : root.Descendants().Where(v => v.Id == id).ElementAtOrDefault(index))
+                ?? throw new InvalidOperationException("No view " + (index > 0 ? index + " " : "") + "with id " + idName
+                    + (Dialog.Showing.Count > 0 ? " in the open dialog" : " on the screen"));
         }
 
         static T Find<T>(string idName) where T : View =>
@@ -178,9 +191,9 @@ namespace Android.App
             Find<TextView>(idName).Text = text;
         });
 
-        public static void Tap(string idName) => Run(() =>
+        public static void Tap(string idName, int index = 0) => Run(() =>
         {
-            Find(idName).PerformClick();
+            Find(idName, index).PerformClick();
         });
 
         public static void TapItem(string listIdName, int position) => Run(() =>
@@ -200,6 +213,7 @@ namespace Android.App
 
         public static void PickMenuEntry(string title) => Run(() =>
         {
+            CheckTouchable();
             var menu = _menu ?? throw new InvalidOperationException("No context menu is open");
             var item = Enumerable.Range(0, menu.Size()).Select(menu.GetItem).FirstOrDefault(i => Title(i) == title)
                 ?? throw new InvalidOperationException("The context menu has no entry " + title);

@@ -45,7 +45,7 @@ namespace Fines.Tests.Jobs
         {
             FinesApi.ApiRoot = Service.Root;
             UserDialogs.Instance = new UserDialogsImpl();
-            Phone.Start(typeof(Fines.Droid.Setup).Assembly, DataFolder);
+            AndroidHost.Program.Start(DataFolder);
         }
 
         /// <summary>Quits the app once its database calls have ended: the next start must open its own.</summary>
