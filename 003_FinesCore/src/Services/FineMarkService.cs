@@ -75,7 +75,13 @@ namespace Fines.Core.Services
 					// pass.
 					lock (Lock)
 						_hasAwaitingItems = false;
-					await Process();
+					try
+					{
+						await Process();
+					}
+					catch (Exception)
+					{
+					}
 					lock (Lock)
 					{
 						hasAwaitingItems = _hasAwaitingItems;
