@@ -31,6 +31,7 @@ namespace Fines.Core.ViewModels
                 // reloading when it is the sender.
                 if (message.Sender == this) return;
                 var autos = await _documentRepository.GetAutos();
+                if (_documents == null) return;
                 // Only the autos are reloaded. The current drivers list is reused in the new
                 // container.
                 Documents = new DocumentsContainer(autos, _documents.Drivers);
@@ -39,6 +40,7 @@ namespace Fines.Core.ViewModels
             {
                 if (message.Sender == this) return;
                 var drivers = await _documentRepository.GetDrivers();
+                if (_documents == null) return;
                 Documents = new DocumentsContainer(_documents.Autos, drivers);
             });
         }
