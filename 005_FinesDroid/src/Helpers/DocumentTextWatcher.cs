@@ -29,7 +29,7 @@ namespace Fines.Droid.Helpers
 			if (!text.Equals(formattedStr))
 			{
                 Mvx.Trace("Text: '{0}' / str '{1}'", text, value);
-                s.Replace(0, text.Length, value, 0, value.Length());
+                s.Replace(0, s.Length(), value, 0, value.Length());
 			}
 			_et.AddTextChangedListener(this);
 		}

@@ -57,6 +57,9 @@ namespace Fines.Tests.Jobs
             Phone.Tap("btnGo");
             WaitFor("Введите корректный номер свидетельства о регистрации ТС");
             Answer(true);
+            // A number typed after a space is formatted in place, with nothing of the old text left.
+            Phone.Type("etNumberNumber", " 77уа123456");
+            Assert.Contains("text=\"77 УА 123456\"", Screen());
             Phone.Type("etNumberNumber", "77уа123456");
             Assert.Contains("text=\"77 УА 123456\"", Screen());
             Phone.Tap("btnGo");
