@@ -196,7 +196,7 @@ namespace Fines.Droid.Services
                     return false;
                 else if ((int)Android.OS.Build.VERSION.SdkInt >= 18 && (int)Android.OS.Build.VERSION.SdkInt < 21)
                     return !HasPin();
-                else return !_keyguardManager.IsKeyguardSecure;
+                else return _keyguardManager != null && !_keyguardManager.IsKeyguardSecure;
             }
         }
 
