@@ -38,6 +38,16 @@ namespace Fines.Droid.Views
             SetupToolbar();
         }
 
+        protected override void OnDestroy()
+        {
+            var securityService = Mvx.Resolve<ISecurityService>() as SecurityService;
+            if (securityService?.PickPinAsync?.Target == this)
+            {
+                securityService.PickPinAsync = null;
+            }
+            base.OnDestroy();
+        }
+
         private Task<string> PickPin()
         {
             // A new source per request, so a later PickPin replaces the previous one and leaves it
@@ -54,7 +64,7 @@ namespace Fines.Droid.Views
         {
             // The dialog can raise its event more than once, and SetResult throws on a source that
             // is already completed.
-            _tcs.SetResult(pinEventArgs.Pin);
+            _tcs.TrySetResult(pinEventArgs.Pin);
         }
     }
 }
