@@ -41,6 +41,8 @@ namespace Fines.Droid.Views
         /// </summary>
         private int _menuPosition = 1;//показывать штрафы
 
+        private static bool _rateHandlersAdded;
+
         public MenuView()
         {
             // Registers with the presenter in the constructor, so fragment requests reach this
@@ -101,27 +103,31 @@ namespace Fines.Droid.Views
             // Every resolution returns this instance; a later MenuView replaces the registration.
             Mvx.RegisterType<IMenuPositionController>(() => this);
 
-            // These handlers are added to the AppRater singleton each time OnCreate runs, so a
-            // re-created activity logs each event once more for every earlier instance.
-            AppRater.Instance.DidPromptForRating += (sender, args) =>
+            // These handlers are added to the AppRater singleton only once per process, so a
+            // re-created activity does not log each event again.
+            if (!_rateHandlersAdded)
             {
-                Tracker.LogEvent("Rate.Prompted");
-            };
-            AppRater.Instance.UserDidAttemptToRateApp += (sender, e) =>
-            {
-                Tracker.LogEvent("Rate.Accepted");
-                Tracker.LogEvent("Rate.UserAnswered", new Dictionary<string, object> { { "Type", "Accepted" } });
-            };
-            AppRater.Instance.UserDidDeclineToRateApp += (sender, e) =>
-            {
-                Tracker.LogEvent("Rate.Declined");
-                Tracker.LogEvent("Rate.UserAnswered", new Dictionary<string, object> { { "Type", "Declined" } });
-            };
-            AppRater.Instance.UserDidRequestReminderToRateApp += (sender, e) =>
-            {
-                Tracker.LogEvent("Rate.Later");
-                Tracker.LogEvent("Rate.UserAnswered", new Dictionary<string, object> { { "Type", "Later" } });
-            };
+                _rateHandlersAdded = true;
+                AppRater.Instance.DidPromptForRating += (sender, args) =>
+                {
+                    Tracker.LogEvent("Rate.Prompted");
+                };
+                AppRater.Instance.UserDidAttemptToRateApp += (sender, e) =>
+                {
+                    Tracker.LogEvent("Rate.Accepted");
+                    Tracker.LogEvent("Rate.UserAnswered", new Dictionary<string, object> { { "Type", "Accepted" } });
+                };
+                AppRater.Instance.UserDidDeclineToRateApp += (sender, e) =>
+                {
+                    Tracker.LogEvent("Rate.Declined");
+                    Tracker.LogEvent("Rate.UserAnswered", new Dictionary<string, object> { { "Type", "Declined" } });
+                };
+                AppRater.Instance.UserDidRequestReminderToRateApp += (sender, e) =>
+                {
+                    Tracker.LogEvent("Rate.Later");
+                    Tracker.LogEvent("Rate.UserAnswered", new Dictionary<string, object> { { "Type", "Later" } });
+                };
+            }
             AppRater.Instance.Run(this);
             SetMenuPosition(1);
         }

@@ -72,7 +72,8 @@ namespace Fines.Tests.Jobs
             });
 
             Assert.Contains("D/Insights: Track(Rate.Prompted)", lines);
-            Assert.Contains("D/Insights: Track(Rate.Later)", lines);
+            // Once, however many times the menu was opened before.
+            Assert.Single(lines, line => line == "D/Insights: Track(Rate.Later)");
             Assert.Contains("D/Insights: Track(Rate.UserAnswered, {Type=Later})", lines);
             Assert.Contains("D/Insights: Track(Rate.Accepted)", lines);
             Assert.Contains("D/Insights: Track(Rate.UserAnswered, {Type=Accepted})", lines);
