@@ -109,10 +109,13 @@ namespace Fines.Droid.Views
         private void ShowAuthenticationScreen(string accountId, string prompt)
         {
             Intent intent = _keyguardManager.CreateConfirmDeviceCredentialIntent(prompt, null);
-            // The intent is null when no secure lock screen is set; the task is then never
-            // completed here.
+            // The intent is null when no secure lock screen is set; the task is then
+            // cancelled here.
             if (intent == null)
+            {
+                _currentTcs.SetCanceled();
                 return;
+            }
             intent.PutExtra("id", accountId);
             _currentId = accountId;
 
