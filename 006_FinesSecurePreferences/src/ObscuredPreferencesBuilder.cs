@@ -1,3 +1,4 @@
+using System;
 using Android.App;
 using Android.Content;
 using Android.Util;
@@ -59,6 +60,7 @@ namespace Fines.SecurePreferences
                 else
                 {
                     Log.Debug("SharedPrefsBuilder", "secret is empty");
+                    throw new InvalidOperationException("A secret must be set before creating obscured shared preferences.");
                 }
             }
             else
