@@ -108,19 +108,24 @@ namespace Com.Dalnonix
 
                 return JNIEnv.CallNonvirtualIntMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getNetworkTimeout", "()I"));
             }
-            // Unlike the getter, the setter resolves a static Java method and calls it on
-            // class_ref. The instance handle is not passed, so the value is set on the class as a
-            // whole.
+            // Like the getter, the setter resolves an instance Java method and calls it on this
+            // instance's handle, so the value is set on this instance only.
             [Register("setNetworkTimeout", "(I)V", "GetSetNetworkTimeout_IHandler")]
             set
             {
                 if (id_setNetworkTimeout_I == IntPtr.Zero)
-                    id_setNetworkTimeout_I = JNIEnv.GetStaticMethodID(class_ref, "setNetworkTimeout", "(I)V");
+                    id_setNetworkTimeout_I = JNIEnv.GetMethodID(class_ref, "setNetworkTimeout", "(I)V");
 
                 // One-element argument array that matches the (I)V signature.
                 JValue[] args = new JValue[1];
                 args[0] = new JValue(value);
-                JNIEnv.CallStaticVoidMethod(class_ref, id_setNetworkTimeout_I, args);
+                if (GetType() == ThresholdType)
+                {
+                    JNIEnv.CallVoidMethod(Handle, id_setNetworkTimeout_I, args);
+                    return;
+                }
+
+                JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setNetworkTimeout", "(I)V"), args);
             }
         }
 
