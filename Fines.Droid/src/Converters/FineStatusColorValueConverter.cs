@@ -17,7 +17,7 @@ namespace Fines.Droid.Converters
         {
             var mDefaultColor = Color.Rgb(114, 114, 114);
             var mOutOfDateColor = Color.Rgb(255, 58, 46);
-            var mDiscountedColor = Color.Rgb(255, 149, 1);
+            var mPaidColor = Color.Rgb(255, 149, 1);
             // Same grey as the default, so a new fine with a discount is not told apart by colour.
             var mHasDiscountColor = Color.Rgb(114, 114, 114);
 
@@ -41,7 +41,7 @@ namespace Fines.Droid.Converters
             else if (f.Status == FineStatus.Paid)
             {
                 // Paid fines take the orange colour.
-                return mDiscountedColor;
+                return mPaidColor;
             }
 
             // Reached by new fines with no overdue flag, no discount and no days left, and by

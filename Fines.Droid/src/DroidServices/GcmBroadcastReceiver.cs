@@ -90,10 +90,10 @@ namespace Fines.Droid.DroidServices
                 MvxAndroidSetupSingleton.EnsureSingletonAvailable(Application.Context)
                     .EnsureInitialized();
 
-                var notification = new NotificationCompat.BigTextStyle();
+                var bigTextStyle = new NotificationCompat.BigTextStyle();
                 // A message with no "alert" extra, or an empty one, shows no notification.
                 var remoteMessage = intent.Extras.GetString(@"alert", string.Empty);
-                notification.BigText(remoteMessage);
+                bigTextStyle.BigText(remoteMessage);
 
                 if (!remoteMessage.Equals(string.Empty))
                 {
@@ -104,7 +104,7 @@ namespace Fines.Droid.DroidServices
                         .SetDefaults(NotificationCompat.DefaultAll)
                         .SetContentText(remoteMessage)
                         .SetColor(ContextCompat.GetColor(context, Resource.Color.brand))
-                        .SetStyle(notification);
+                        .SetStyle(bigTextStyle);
 
                     // Tapping the notification opens MenuView with "fromService" set, on top of
                     // its declared parent stack, so Back goes through the parent activities.

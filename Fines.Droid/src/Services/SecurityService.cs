@@ -21,11 +21,11 @@ namespace Fines.Droid.Services
         private const int PinTriesMax = 5;
         private const string HasStoredToken = "has_stored_token";
 
-        public delegate bool AutorizeAccessDelegate(string accountId, string prompt, TaskCompletionSource<string> tcs);
+        public delegate bool AuthorizeAccessDelegate(string accountId, string prompt, TaskCompletionSource<string> tcs);
         public delegate Task<string> CheckPinDelegate(string accountId, string prompt);
         public delegate Task<string> PickPinDelegate();
 
-        public AutorizeAccessDelegate AutorizeAccess;
+        public AuthorizeAccessDelegate AuthorizeAccess;
 
         public PickPinDelegate PickPinAsync;
         public CheckPinDelegate CheckPinAsync;
@@ -83,13 +83,13 @@ namespace Fines.Droid.Services
             return new KeyStoreKeyGenerator(Application.Context as Application, "fineskey");
         }
 
-        private static ISharedPreferences CreateSharedPrefs(string sekrt)
+        private static ISharedPreferences CreateSharedPrefs(string secret)
         {
             return new ObscuredPreferencesBuilder().SetApplication(Application.Context as Application)
                  .ObfuscateValue(true)
                  .ObfuscateKey(true)
                  .SetSharePrefFileName(PrefsName)
-                 .SetSecret(sekrt)
+                 .SetSecret(secret)
                  .CreateSharedPrefs();
         }
 
@@ -164,7 +164,7 @@ namespace Fines.Droid.Services
         {
             try
             {
-                // An app PIN takes priority; otherwise the AutorizeAccess handler must eventually
+                // An app PIN takes priority; otherwise the AuthorizeAccess handler must eventually
                 // complete tcs or the returned task never finishes.
                 if (HasPin())
                 {
@@ -172,7 +172,7 @@ namespace Fines.Droid.Services
                 }
 
                 var tcs = new TaskCompletionSource<string>();
-                AutorizeAccess(accountId, prompt, tcs);
+                AuthorizeAccess(accountId, prompt, tcs);
                 return tcs.Task;
             }
             catch (GeneralSecurityException e)
@@ -225,14 +225,14 @@ namespace Fines.Droid.Services
             if (_sharedPreferences == null)
                 _sharedPreferences = CreateSharedPrefs(GetKey());
 
-            var leftTrys = _sharedPreferences.GetInt(PinTries, 0);
-            if (leftTrys <= 0) return 0;
+            var triesLeft = _sharedPreferences.GetInt(PinTries, 0);
+            if (triesLeft <= 0) return 0;
 
             _sharedPreferences.Edit()
-                .PutInt(PinTries, leftTrys - 1)
+                .PutInt(PinTries, triesLeft - 1)
                 .Commit();
 
-            return leftTrys;
+            return triesLeft;
         }
 
         public bool HasPin()

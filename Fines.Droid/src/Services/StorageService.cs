@@ -37,20 +37,20 @@ namespace Fines.Droid.Services
         /// </summary>
         public void SetData<T>(string key, T value)
         {
-            var sp = _context.GetSharedPreferences("Fines", FileCreationMode.Private).Edit();
+            var editor = _context.GetSharedPreferences("Fines", FileCreationMode.Private).Edit();
             var valueType = typeof (T);
-            if (valueType == typeof (string)) sp.PutString(key, (string) (object) value);
-            else if (valueType == typeof (int)) sp.PutInt(key, (int) (object) value);
-            else if (valueType == typeof (bool)) sp.PutBoolean(key, (bool) (object) value);
+            if (valueType == typeof (string)) editor.PutString(key, (string) (object) value);
+            else if (valueType == typeof (int)) editor.PutInt(key, (int) (object) value);
+            else if (valueType == typeof (bool)) editor.PutBoolean(key, (bool) (object) value);
             else if (valueType == typeof (DateTime?))
             {
                 var dtValue = (DateTime?) (object) value;
                 // The round-trip "O" format lets GetData restore the exact value and its Kind.
                 // Null is stored as an empty string.
-                sp.PutString(key, dtValue.HasValue ? dtValue.Value.ToString("O", CultureInfo.InvariantCulture) : string.Empty);
+                editor.PutString(key, dtValue.HasValue ? dtValue.Value.ToString("O", CultureInfo.InvariantCulture) : string.Empty);
             }
             else throw new NotSupportedException($"Type {valueType.FullName} is not supported for storing.");
-            sp.Commit();
+            editor.Commit();
         }
 
         public T GetData<T>(string key)

@@ -54,13 +54,13 @@ namespace Fines.Droid.Views
             // pending.
             _tcs = new TaskCompletionSource<string>();
             var dialog = new PinGetDialogFragment();
-            dialog.OnPinEntered +=EditNameDialogOnOnPinEntered;
+            dialog.OnPinEntered +=DialogOnPinEntered;
             dialog.Show(SupportFragmentManager, "pin_dialog");
             return _tcs.Task;
 
         }
 
-        private void EditNameDialogOnOnPinEntered(object sender, PinEventArgs pinEventArgs)
+        private void DialogOnPinEntered(object sender, PinEventArgs pinEventArgs)
         {
             // The dialog can raise its event more than once, and SetResult throws on a source that
             // is already completed.

@@ -172,8 +172,8 @@ namespace Fines.Droid.Views
         private void RestorePage()
         {
             //Восстанавливаем страницу
-            var editor = this.GetPreferences(FileCreationMode.Private);
-            _menuPosition = editor.GetInt("menu_item", 1);
+            var preferences = this.GetPreferences(FileCreationMode.Private);
+            _menuPosition = preferences.GetInt("menu_item", 1);
             SetMenuPosition(_menuPosition);
             // ElementAt throws if the saved position is beyond the list, so the null check never
             // catches an out-of-range position.

@@ -37,7 +37,7 @@ namespace Fines.Droid.Views
             // The first field only gets a length hint; matching is checked from the second field's
             // watcher.
             _password1.AddTextChangedListener(new FirstPinTextWatcher(_password1, Activity));
-            _password2.AddTextChangedListener(new BasePinTextWathcer(this));
+            _password2.AddTextChangedListener(new SecondPinTextWatcher(this));
             _password1.RequestFocus();
             // Shows the soft keyboard together with the dialog so the user can type into the
             // focused first field at once.
@@ -98,7 +98,7 @@ namespace Fines.Droid.Views
             Dismiss();
         }
 
-        class BasePinTextWathcer : Java.Lang.Object, ITextWatcher
+        class SecondPinTextWatcher : Java.Lang.Object, ITextWatcher
         {
             private readonly EditText _password2;
             private readonly EditText _password1;
@@ -106,7 +106,7 @@ namespace Fines.Droid.Views
             private Context _context;
             private PinGetDialogFragment _fragment;
 
-            public BasePinTextWathcer(PinGetDialogFragment fragment)
+            public SecondPinTextWatcher(PinGetDialogFragment fragment)
             {
                 _password2 = fragment._password2;
                 _password1 = fragment._password1;
@@ -117,8 +117,6 @@ namespace Fines.Droid.Views
 
             public void AfterTextChanged(IEditable s)
             {
-                // The arguments are swapped relative to the parameter names: strPass1 receives the
-                // second field's text and strPass2 the first's.
                 ProcessTextChanged(_password2.Text, _password1.Text, _password2, _error, _context);
             }
 
@@ -130,19 +128,19 @@ namespace Fines.Droid.Views
             {
             }
 
-            private void ProcessTextChanged(string strPass1, string strPass2, EditText et, TextView error, Context cntx)
+            private void ProcessTextChanged(string secondPin, string firstPin, EditText secondPinField, TextView error, Context context)
             {
                 // Stays quiet for the first 2 characters so an error doesn't appear on the very
                 // first keystroke.
-                if (strPass1.Length > 2)
+                if (secondPin.Length > 2)
                 {
-                    if (strPass1.Length < 5)
+                    if (secondPin.Length < 5)
                     {
-                        et.Error = cntx.Resources.GetString(Resource.String.pinError);
+                        secondPinField.Error = context.Resources.GetString(Resource.String.pinError);
                     }
-                    else if (!strPass1.Equals(strPass2))
+                    else if (!secondPin.Equals(firstPin))
                     {
-                        et.Error = cntx.Resources.GetString(Resource.String.pinNotEqual);
+                        secondPinField.Error = context.Resources.GetString(Resource.String.pinNotEqual);
                         error.SetText(Resource.String.pinNotEqual);
                     }
                     else

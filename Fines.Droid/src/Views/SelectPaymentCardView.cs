@@ -48,7 +48,7 @@ namespace Fines.Droid.Views
             _securityService = Mvx.Resolve<ISecurityService>() as SecurityService;
             if (_securityService != null)
             {
-                _securityService.AutorizeAccess = AutorizeAccess;
+                _securityService.AuthorizeAccess = AuthorizeAccess;
                 _securityService.CheckPinAsync = CheckPinAsync;
             }
 
@@ -97,7 +97,7 @@ namespace Fines.Droid.Views
             return _currentTcs.Task;
         }
 
-        private bool AutorizeAccess(string accountId, string prompt, TaskCompletionSource<string> tcs)
+        private bool AuthorizeAccess(string accountId, string prompt, TaskCompletionSource<string> tcs)
         {
             // Takes the caller's task, so the device-lock result completes that same task in
             // OnActivityResult.

@@ -74,13 +74,13 @@ namespace Fines.Droid.Views.Fragments
 	        base.OnCreateContextMenu(menu, v, menuInfo);
 	    }
 
-        private object GetItemFromList(long id, int position, MyDocumentsViewModel vm)
+        private object GetItemFromList(long listId, int position, MyDocumentsViewModel vm)
         {
-            // The id is the list view's resource id stored in _listId, not the adapter row id, and
+            // listId is the list view's resource id stored in _listId, not the adapter row id, and
             // position indexes the container's list directly.
-            if (id == Resource.Id.my_documents_autos_list)
+            if (listId == Resource.Id.my_documents_autos_list)
                 return vm.Documents.Autos[position];
-            if (id == Resource.Id.my_documents_licenses_list)
+            if (listId == Resource.Id.my_documents_licenses_list)
                 return vm.Documents.Drivers[position];
             return null;
         }
