@@ -15,7 +15,7 @@ namespace Fines.Core.Services
 
 		private readonly MvxSubscriptionToken _autoSubToken;
 		private readonly MvxSubscriptionToken _driverSubToken;
-		private readonly MvxSubscriptionToken _finesUpdateSubToken;
+		private readonly MvxSubscriptionToken _finesUpdateRequestSubToken;
 		private readonly MvxSubscriptionToken _finesUpdatedSubToken;
 		private readonly MvxSubscriptionToken _photosReadySubToken;
 		private readonly MvxSubscriptionToken _activationSubToken;
@@ -40,7 +40,7 @@ namespace Fines.Core.Services
 			_driverUpdater = new DriverUpdater(messenger, documentRepository, fineRepository, api);
 			_driverSubToken = messenger.SubscribeOnThreadPoolThread<DriverUpdateMessage>(_driverUpdater.HandleUpdate);
 
-			_finesUpdateSubToken = messenger.SubscribeOnThreadPoolThread<FinesUpdateRequestMessage>(HandleFinesUpdate);
+			_finesUpdateRequestSubToken = messenger.SubscribeOnThreadPoolThread<FinesUpdateRequestMessage>(HandleFinesUpdate);
 			// Only a successful download records a refresh time; local mark updates publish with
 			// false and leave it unchanged.
 			_finesUpdatedSubToken = messenger.Subscribe<FinesUpdateMessage>(msg =>
@@ -122,7 +122,7 @@ namespace Fines.Core.Services
 		{
 			_autoSubToken.Dispose();
 			_driverSubToken.Dispose();
-			_finesUpdateSubToken.Dispose();
+			_finesUpdateRequestSubToken.Dispose();
 			_finesUpdatedSubToken.Dispose();
 			_photosReadySubToken.Dispose();
 			_activationSubToken.Dispose();

@@ -72,7 +72,7 @@ namespace Fines.Core.ViewModels
             _finesUpdateSubToken = _messenger.SubscribeOnMainThread<FinesUpdateMessage>(HandleFinesUpdated);
             _documentUpdateErrorSubToken = _messenger.SubscribeOnMainThread<DocumentUpdateErrorMessage>(HandleDocumentUpdateError);
             _activationSubToken = _messenger.SubscribeOnMainThread<AppActivationMessage>(HandleActivation);
-            _registeredForNotificationsSubToken = _messenger.SubscribeOnMainThread<RegisteredForNotificationsMessage>(HangleRegisteredForNotifications);
+            _registeredForNotificationsSubToken = _messenger.SubscribeOnMainThread<RegisteredForNotificationsMessage>(HandleRegisteredForNotifications);
         }
 
         public ICommand ShowFineDetailsCommand
@@ -191,7 +191,7 @@ namespace Fines.Core.ViewModels
             _registeredForNotificationsSubToken.Dispose();
         }
 
-        private void HangleRegisteredForNotifications(RegisteredForNotificationsMessage msg)
+        private void HandleRegisteredForNotifications(RegisteredForNotificationsMessage msg)
         {
             UpdatePushWarningState();
         }

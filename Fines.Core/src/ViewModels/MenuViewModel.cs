@@ -150,9 +150,9 @@ namespace Fines.Core.ViewModels
 				_menuPosition = 8;
 				// The device id is appended to the email body, for example "\n\n[ID: …]", so
 				// support can identify the device.
-				var sb = "\n\n[ID: " + _device.GetSecret().FormatMobileDeviceId() + "]";
+				var body = "\n\n[ID: " + _device.GetSecret().FormatMobileDeviceId() + "]";
 				_emailService.ComposeEmail(
-					new List<string>() {"support@fines-app.example"}, new List<string>(), string.Empty, sb,
+					new List<string>() {"support@fines-app.example"}, new List<string>(), string.Empty, body,
 					false, new List<EmailAttachment>(), null);
 			}
 			else

@@ -78,14 +78,14 @@ namespace Fines.Core.ViewModels
             }
         }
 
-        private async void DoSelectCardCommand(PaymentCardItem paymentCard)
+        private async void DoSelectCardCommand(PaymentCardItem cardItem)
         {
             // Without secure storage the stored card secret cannot be used, so the card record is
             // deleted and the user goes straight to the new-card form.
             if (!_securityService.IsSecureStorageAvailable())
             {
                 Tracker.LogEvent("Pay.CardSelectError", new Dictionary<string, object> {{"Error", "StorageNotAvailable"}});
-                await _paymentCardRepository.DeletePaymentCardAsync(paymentCard.PaymentCard.Id);
+                await _paymentCardRepository.DeletePaymentCardAsync(cardItem.PaymentCard.Id);
                 await _userInteraction.AlertAsync("Данные карты были удалены из-за изменения настроек безопасности устройства. Вам необходимо заново ввести реквизиты карты.", "", "OK");
                 ShowPaymentFormForNewCard();
                 return;
@@ -101,10 +101,10 @@ namespace Fines.Core.ViewModels
                 secret =
                     await
                         _securityService.GetSecurityTokenAsync(
-                            string.Format("card_{0}", paymentCard.PaymentCard.Id),
+                            string.Format("card_{0}", cardItem.PaymentCard.Id),
                             string.Format(
                                 "Введите пин-код, который Вы указывали при сохранении карты, для подтверждения оплаты {0} р. по карте {1}",
-                                _navigation.Amount, paymentCard.PaymentCard.Name));
+                                _navigation.Amount, cardItem.PaymentCard.Name));
             }
             catch (SecureRecordCannotBeReadException)
             {
@@ -122,7 +122,7 @@ namespace Fines.Core.ViewModels
             if (readException)
             {
                 Tracker.LogEvent("Pay.CardSelectError", new Dictionary<string, object> {{"Error", "AuthSecretException"}});
-                await _paymentCardRepository.DeletePaymentCardAsync(paymentCard.PaymentCard.Id);
+                await _paymentCardRepository.DeletePaymentCardAsync(cardItem.PaymentCard.Id);
                 await _userInteraction.AlertAsync("Данные карты были удалены из-за изменения настроек безопасности устройства. Вам необходимо заново ввести реквизиты карты.", "", "OK");
                 ShowPaymentFormForNewCard();
                 return;
@@ -136,7 +136,7 @@ namespace Fines.Core.ViewModels
                 return;
             }
 
-            _navigation.PaymentCardId = paymentCard.PaymentCard.Id;
+            _navigation.PaymentCardId = cardItem.PaymentCard.Id;
             _navigation.PaymentToken = secret;
 
             Tracker.LogEvent("Pay.CardSelected");
