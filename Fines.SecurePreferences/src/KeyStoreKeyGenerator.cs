@@ -8,7 +8,7 @@ namespace Fines.SecurePreferences
 {
     public class KeyStoreKeyGenerator : IKeyGenerator
     {
-        private const string Tag = "KeyGenerator";
+        private const string KeyAlias = "KeyGenerator";
         private const int DataKeyLength = 32;
 
         private readonly Application _app;
@@ -56,9 +56,9 @@ namespace Fines.SecurePreferences
 
         public string LoadOrGenerateKeys()
         {
-            Javax.Crypto.ISecretKey devKeyEncrKey;
+            Javax.Crypto.ISecretKey unwrappedKey;
 
-            var secretKeyWrapper = new SecretKeyWrapper(_app, Tag);
+            var secretKeyWrapper = new SecretKeyWrapper(_app, KeyAlias);
 
             if (!File.Exists(_keyFilePath))
             {
@@ -70,10 +70,10 @@ namespace Fines.SecurePreferences
             }
 
             // Unwrap the existing/new wrapped key.
-            devKeyEncrKey = secretKeyWrapper.Unwrap(File.ReadAllBytes(_keyFilePath));
+            unwrappedKey = secretKeyWrapper.Unwrap(File.ReadAllBytes(_keyFilePath));
 
             // Return the unwrapped key to caller
-            return Android.Util.Base64.EncodeToString(devKeyEncrKey.GetEncoded(), Android.Util.Base64Flags.Default);
+            return Android.Util.Base64.EncodeToString(unwrappedKey.GetEncoded(), Android.Util.Base64Flags.Default);
         }
 
         public bool IsHardwareBacked { get; }

@@ -18,7 +18,7 @@ namespace Fines.SecurePreferences
     public class ObscuredSharedPreferences : Java.Lang.Object, ISharedPreferences
     {
         private const string Utf8 = "utf-8";
-        private static char[] newSecret;
+        private static char[] _secret;
         private readonly bool _encryptKeys;
         private readonly ISharedPreferences _sharedPreferencesDelegate;
         private readonly Context _context;
@@ -141,7 +141,7 @@ namespace Fines.SecurePreferences
         {
             var bytes = (value != null) ? Encoding.UTF8.GetBytes(value) : new byte[0];
             var key = SecretKeyFactory.GetInstance("PBEWithMD5AndDES")
-                .GenerateSecret(new PBEKeySpec(newSecret));
+                .GenerateSecret(new PBEKeySpec(_secret));
             var cipher = Cipher.GetInstance("PBEWithMD5AndDES");
             cipher.Init(CipherMode.EncryptMode, key, new PBEParameterSpec(GetSalt(), 0x14));
             return Encoding.UTF8.GetString(Base64.Encode(cipher.DoFinal(bytes), Base64Flags.NoWrap));
@@ -167,7 +167,7 @@ namespace Fines.SecurePreferences
         private string Decrypt(string value)
         {
             var bytes = (value != null) ? Base64.Decode(value, Base64Flags.Default) : new byte[0];
-            var keySpec = new PBEKeySpec(newSecret);
+            var keySpec = new PBEKeySpec(_secret);
             var key = SecretKeyFactory.GetInstance("PBEWithMD5AndDES").GenerateSecret(keySpec);
             var cipher = Cipher.GetInstance("PBEWithMD5AndDES");
 
@@ -180,13 +180,13 @@ namespace Fines.SecurePreferences
         {
             get
             {
-                if (newSecret == null)
+                if (_secret == null)
                 {
                     throw new Java.Lang.IllegalAccessException("Please ass Key");
                 }
-                return new string(newSecret);
+                return new string(_secret);
             }
-            set { newSecret = value.ToCharArray(); }
+            set { _secret = value.ToCharArray(); }
         }
 
         /// <summary>

@@ -163,8 +163,8 @@ namespace Fines.Data.Repositories.Implementation
         private static async Task<Fine> GetFine(ISqlConnection db, long id)
         {
             // The query already has a WHERE clause, so extra conditions are appended with AND.
-            var l = await db.QueryAsync<Fine>(GetFinesSql() + " AND (fine.Id = ?)", id);
-            return l.SingleOrDefault();
+            var fines = await db.QueryAsync<Fine>(GetFinesSql() + " AND (fine.Id = ?)", id);
+            return fines.SingleOrDefault();
         }
 
         /// <summary>
