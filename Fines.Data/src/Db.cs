@@ -54,8 +54,7 @@ namespace Fines.Data
                 // only raise the count, so two callers Get, Get share one connection with count 2.
                 if (_currentConnection == null)
                 {
-                    var connectionString = new SQLiteConnectionString(_dbPath, false);
-                    _currentConnection = new SQLiteConnectionWithLock(connectionString);
+                    _currentConnection = new SQLiteConnectionWithLock(new SQLiteConnectionString(_dbPath, false));
                     _connectionUsers = 1;
                 }
                 else

@@ -167,8 +167,7 @@ namespace Fines.SecurePreferences
         private string Decrypt(string value)
         {
             var bytes = (value != null) ? Base64.Decode(value, Base64Flags.Default) : new byte[0];
-            var keySpec = new PBEKeySpec(_secret);
-            var key = SecretKeyFactory.GetInstance("PBEWithMD5AndDES").GenerateSecret(keySpec);
+            var key = SecretKeyFactory.GetInstance("PBEWithMD5AndDES").GenerateSecret(new PBEKeySpec(_secret));
             var cipher = Cipher.GetInstance("PBEWithMD5AndDES");
 
             cipher.Init(CipherMode.DecryptMode, key, new PBEParameterSpec(GetSalt(), 0x14));
@@ -223,26 +222,22 @@ namespace Fines.SecurePreferences
 
             public ISharedPreferencesEditor PutBoolean(string key, bool value)
             {
-                var interim = value.ToString(CultureInfo.InvariantCulture);
-                return PutString(key, interim);
+                return PutString(key, value.ToString(CultureInfo.InvariantCulture));
             }
 
             public ISharedPreferencesEditor PutFloat(string key, float value)
             {
-                var interim = value.ToString(CultureInfo.InvariantCulture);
-                return PutString(key, interim);
+                return PutString(key, value.ToString(CultureInfo.InvariantCulture));
             }
 
             public ISharedPreferencesEditor PutInt(string key, int value)
             {
-                var interim = value.ToString(CultureInfo.InvariantCulture);
-                return PutString(key, interim);
+                return PutString(key, value.ToString(CultureInfo.InvariantCulture));
             }
 
             public ISharedPreferencesEditor PutLong(string key, long value)
             {
-                var interim = value.ToString(CultureInfo.InvariantCulture);
-                return PutString(key, interim);
+                return PutString(key, value.ToString(CultureInfo.InvariantCulture));
             }
 
             public ISharedPreferencesEditor PutString(string key, string value)

@@ -100,8 +100,7 @@ namespace Fines.Core.Services
 		{
 			for (;;)
 			{
-				var item = await _fineRepository.GetNextMarkQueueItem();
-				FineMarkQueue mark = item;
+				var mark = await _fineRepository.GetNextMarkQueueItem();
 				if (mark == null)
 					break;
 

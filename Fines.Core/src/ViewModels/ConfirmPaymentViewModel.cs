@@ -93,8 +93,7 @@ namespace Fines.Core.ViewModels
                         break;
                     }
 
-                    var transactionState = await _finesApi.GetTransactionStateAsync(_transactionId);
-                    var state = transactionState;
+                    var state = await _finesApi.GetTransactionStateAsync(_transactionId);
 
                     if (state.State == TransactionState.ReadyToPay)
                     {

@@ -94,8 +94,7 @@ namespace Fines.Core.ViewModels
 
         private async Task<bool> SetPayerName(long transactionId, string payerName)
         {
-            var result = await ExecuteApiMethod(api => api.SetTransactionPayerNameAsync(transactionId, payerName));
-            return result;
+            return await ExecuteApiMethod(api => api.SetTransactionPayerNameAsync(transactionId, payerName));
         }
 
         private async Task<bool> CreateInvoice(long transactionId)

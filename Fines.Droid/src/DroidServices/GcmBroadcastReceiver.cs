@@ -121,7 +121,7 @@ namespace Fines.Droid.DroidServices
                     builder.SetContentIntent(resultPendingIntent);
 
                     var notificationManager =
-                        (NotificationManager)((Context)this).GetSystemService(Context.NotificationService);
+                        (NotificationManager)GetSystemService(Context.NotificationService);
                     // The fixed id 1 makes each new push replace the previous notification instead
                     // of adding another.
                     notificationManager.Notify(1, builder.Build());

@@ -69,8 +69,7 @@ namespace Fines.Droid.Services
 
                 // The preference secret comes from the keystore key, so preferences cannot be
                 // opened before the key exists.
-                string h = GetKey();
-                _sharedPreferences = CreateSharedPrefs(h);
+                _sharedPreferences = CreateSharedPrefs(GetKey());
             }
             catch (Exception)
             {
@@ -131,7 +130,7 @@ namespace Fines.Droid.Services
 
                 // The read only tests that the encrypted file can be opened and decrypted; the
                 // value itself is ignored.
-                var exist = _sharedPreferences.GetBoolean(HasStoredToken, false);
+                _sharedPreferences.GetBoolean(HasStoredToken, false);
             }
             catch (GeneralSecurityException e)
             {
@@ -280,8 +279,7 @@ namespace Fines.Droid.Services
         public string GetSecurityToken(string cardId)
         {
             // Returns an empty string when no token is stored for the id.
-            var secret = _sharedPreferences.GetString(cardId, string.Empty);
-            return secret;
+            return _sharedPreferences.GetString(cardId, string.Empty);
         }
 
         public bool ValidatePin(string pin)

@@ -97,8 +97,7 @@ namespace Android.App
             for (var changed = true; changed;)
             {
                 changed = false;
-                var top = Top;
-                var showing = SystemIntent == null && !AtHome ? top : null;
+                var showing = SystemIntent == null && !AtHome ? Top : null;
                 foreach (var a in Activities.Where(a => a.State == State.Resumed && a != showing).ToList())
                     a.PerformPause();
                 if (showing != null && showing.State != State.Resumed)

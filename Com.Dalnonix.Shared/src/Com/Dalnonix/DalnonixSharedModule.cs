@@ -49,7 +49,7 @@ namespace Com.Dalnonix
           if (GetType() != typeof(DalnonixSharedModule))
           {
             SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.FinishCreateInstance((IntPtr) Handle, "()V");
+            JNIEnv.FinishCreateInstance(Handle, "()V");
           }
           else
           {
@@ -57,7 +57,7 @@ namespace Com.Dalnonix
             if (id_ctor == IntPtr.Zero)
               id_ctor = JNIEnv.GetMethodID(class_ref, "<init>", "()V");
             SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.FinishCreateInstance((IntPtr) Handle, class_ref, id_ctor);
+            JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor);
           }
         }
     }
