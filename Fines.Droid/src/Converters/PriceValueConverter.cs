@@ -16,7 +16,7 @@ namespace Fines.Droid.Converters
                 ? string.Empty
                 : string.Format(
                     CultureInfo.InvariantCulture,
-                    ((int)Android.OS.Build.VERSION.SdkInt < 21) ? $"{value}р." : $"{value}₽");
+                    (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.Lollipop) ? $"{value}р." : $"{value}₽");
         }
     }
 }

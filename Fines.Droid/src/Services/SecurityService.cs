@@ -39,7 +39,7 @@ namespace Fines.Droid.Services
         {
             get
             {
-                return ((int)Android.OS.Build.VERSION.SdkInt >= 18);
+                return (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr2);
             }
         }
 
@@ -191,9 +191,9 @@ namespace Fines.Droid.Services
             {
                 // Below API 18 nothing is stored, so no PIN; API 18–20 need an app PIN; from API
                 // 21 the device lock is used instead when it is set.
-                if ((int)Android.OS.Build.VERSION.SdkInt < 18)
+                if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.JellyBeanMr2)
                     return false;
-                else if ((int)Android.OS.Build.VERSION.SdkInt >= 18 && (int)Android.OS.Build.VERSION.SdkInt < 21)
+                else if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr2 && Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                     return !HasPin();
                 else return _keyguardManager != null && !_keyguardManager.IsKeyguardSecure;
             }
@@ -205,7 +205,7 @@ namespace Fines.Droid.Services
             {
                 if (_keyguardManager == null) return false;
 
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 21 && _keyguardManager.IsKeyguardSecure)
+                if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop && _keyguardManager.IsKeyguardSecure)
                     return true;
                 else
                 {

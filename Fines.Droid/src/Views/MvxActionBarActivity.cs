@@ -84,7 +84,7 @@ namespace Fines.Droid.Views
         {
             // API 16 and above use NavigateUpFromSameTask; older versions build the back stack by
             // hand.
-            if ((int)Build.VERSION.SdkInt < 16)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.JellyBean)
             {
                 var upIntent = new Intent(this, targetViewType);
                 if (NavUtils.ShouldUpRecreateTask(this, upIntent))

@@ -1,6 +1,7 @@
 using System.Linq;
 using Android.App;
 using Fines.Core;
+using Fines.Core.ViewModels;
 using Fines.Data.Services;
 using MvvmCross.Platform;
 using Xunit;
@@ -111,7 +112,7 @@ namespace Fines.Tests.Jobs
             Assert.Contains("btnDone text=\"Продолжить\"\n", tour);
             Phone.Tap("btnDone");
             Assert.StartsWith("MenuView", WaitFor("tvFineAmount"));
-            Assert.Equal(2, Phone.Run(() => Mvx.Resolve<IStorageService>().GetData<int>(App.WalkthroughVersionKey)));
+            Assert.Equal(WalkthroughUpdateViewModel.CurrentVersion, Phone.Run(() => Mvx.Resolve<IStorageService>().GetData<int>(App.WalkthroughVersionKey)));
             StopApp();
 
             StartApp();
