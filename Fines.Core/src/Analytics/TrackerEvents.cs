@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): event names read by the platform's TrackerService.
+// Event names read by the platform's TrackerService.
 namespace Fines.Core.Analytics
 {
 	/// <summary>

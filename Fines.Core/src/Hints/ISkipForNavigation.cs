@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): marker read by the presenter.
+// Marker read by the presenter.
 namespace Fines.Core.Hints
 {
 	/// <summary>

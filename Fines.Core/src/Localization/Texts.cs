@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): screen titles set by the platform's views.
+// Screen titles set by the platform's views.
 namespace Fines.Core.Localization
 {
 	public static class Texts

@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): the receipt request behind IBillService.
+// The receipt request behind IBillService.
 using System.Threading.Tasks;
 using Fines.Api;
 

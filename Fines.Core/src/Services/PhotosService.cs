@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): downloads fine photos for IPhotosService.
+// Downloads fine photos for IPhotosService.
 using System.Net.Http;
 using System.Threading.Tasks;
 using Splat;

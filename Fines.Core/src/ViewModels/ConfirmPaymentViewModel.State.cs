@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): the navigation object CustomFineViewModel passes.
+// The navigation object CustomFineViewModel passes.
 namespace Fines.Core.ViewModels
 {
 	public partial class ConfirmPaymentViewModel

@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): the vehicle counterpart of EditDriverViewModel.
+// The vehicle counterpart of EditDriverViewModel.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Fines.Common.Formatting;

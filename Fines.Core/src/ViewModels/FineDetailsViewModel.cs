@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): the fine details screen, from its caller
+// The fine details screen, from its caller
 // (FinesListViewModel passes {id}) and the parts left for it (FineDetails items, PhotosReadyMessage).
 using System.Collections.Generic;
 using System.Linq;

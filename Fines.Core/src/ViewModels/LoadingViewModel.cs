@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): the base of screens that show a loading overlay.
+// The base of screens that show a loading overlay.
 using MvvmCross.Core.ViewModels;
 
 namespace Fines.Core.ViewModels

@@ -1,4 +1,4 @@
-// Written for this build (the first commit lacks it): the navigation object App passes.
+// The navigation object App passes.
 namespace Fines.Core.ViewModels
 {
 	public partial class WalkthroughUpdateViewModel
