@@ -31,7 +31,7 @@ namespace Com.Dalnonix {
 		protected Dalnonix (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		/// <summary>
-		/// The one listener implementor shared by the events in Dalnonix.Core.cs, held weakly.
+		/// The one listener implementor shared by the events in Dalnonix.EventsAndEnums.cs, held weakly.
 		/// </summary>
 		WeakReference weak_implementor_AddDalnonixEventListener;
 
@@ -162,7 +162,7 @@ namespace Com.Dalnonix {
 
 		/// <summary>
 		/// The Java side keeps only a setter; the value last set is remembered in the field that
-		/// Dalnonix.Core.cs declares.
+		/// Dalnonix.EventsAndEnums.cs declares.
 		/// </summary>
 		public static bool EditGestureEnabled {
 			get { return _editGestureEnabled; }

@@ -80,14 +80,14 @@ namespace Com.Dalnonix.Core
 			set {
 				if (sIsAppStoreApp_jfieldId == IntPtr.Zero)
 					sIsAppStoreApp_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "sIsAppStoreApp", "Ljava/lang/Boolean;");
-				IntPtr value_jnienv;
+				IntPtr native_value;
 				// The local reference made for the value is deleted in finally, even if the set
 				// throws. SetStaticField stores its own reference in the field, so deleting this
 				// one does not clear the field.
-				value_jnienv = JNIEnv.ToLocalJniHandle (value); try {
-					JNIEnv.SetStaticField (class_ref, sIsAppStoreApp_jfieldId, value_jnienv);
+				native_value = JNIEnv.ToLocalJniHandle (value); try {
+					JNIEnv.SetStaticField (class_ref, sIsAppStoreApp_jfieldId, native_value);
 				} finally {
-					JNIEnv.DeleteLocalRef (value_jnienv);
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

@@ -18,9 +18,9 @@ namespace Java.Interop {
 
 		static Type Lookup (string[] mappings, string javaType)
 		{
-			var type = TypeManager.LookupTypeMapping (mappings, javaType);
+			var managedType = TypeManager.LookupTypeMapping (mappings, javaType);
 			// Returns null when no mapping exists or the mapped name does not resolve.
-			return type == null ? null : Type.GetType (type);
+			return managedType == null ? null : Type.GetType (managedType);
 		}
 
 		static string[] package_com_dalnonix_Network_websocket_mappings;

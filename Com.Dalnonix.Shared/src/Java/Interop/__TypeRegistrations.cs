@@ -16,11 +16,11 @@ namespace Java.Interop {
 
 		static Type Lookup (string[] mappings, string javaType)
 		{
-			string t = TypeManager.LookupTypeMapping (mappings, javaType);
+			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
 			// No mapping for this Java name means no managed type, so null is returned.
-			if (t == null)
+			if (managedType == null)
 			return null;
-			return Type.GetType (t);
+			return Type.GetType (managedType);
 		}
 
 		static Type lookup_com_dalnonix_LogAndEvent_package (string klass)

@@ -25,10 +25,10 @@ namespace Java.Interop {
 		{
 			// Each entry is "javaName:managedName"; a Java class with no entry yields null here,
 			// and null is returned rather than a type.
-			string t = TypeManager.LookupTypeMapping (mappings, javaType);
-			if (t == null)
+			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
+			if (managedType == null)
 				return null;
-			return Type.GetType (t);
+			return Type.GetType (managedType);
 		}
 
 		private static Type lookup_com_yandex_metrica_package (string klass)

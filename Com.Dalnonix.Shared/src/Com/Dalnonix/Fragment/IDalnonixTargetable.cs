@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Dalnonix.Fragment
 {
     /// <summary>
-    /// A Java object that names the view it targets. The fragments in ActivityFragments.cs
+    /// A Java object that names the view it targets. The fragments in DalnonixFragments.cs
     /// implement it; IDalnonixTargetableInvoker wraps any other Java implementation.
     /// </summary>
     [Register("com/dalnonix/fragment/DalnonixTargetable", "", "Com.Dalnonix.Fragment.IDalnonixTargetableInvoker")]
