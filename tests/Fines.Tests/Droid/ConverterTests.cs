@@ -30,14 +30,14 @@ namespace Fines.Tests.Droid
         [Fact]
         public void StatusTexts()
         {
-            var fine = new FineStatusValueConverter();
-            Assert.Equal("просрочен", Convert(fine, Fine(FineStatus.NotPaid, overdue: true, discount: true, discountDays: 3)));
-            Assert.Equal("скидка 3 дня", Convert(fine, Fine(FineStatus.NotPaid, discount: true, discountDays: 3, daysLeft: 10)));
-            Assert.Equal("остался 1 дн.", Convert(fine, Fine(FineStatus.NotPaid, daysLeft: 1)));
-            Assert.Equal("осталось 3 дн.", Convert(fine, Fine(FineStatus.NotPaid, daysLeft: 3)));
-            Assert.Equal("", Convert(fine, Fine(FineStatus.NotPaid)));
-            Assert.Equal("оплачен", Convert(fine, Fine(FineStatus.Paid)));
-            Assert.Equal("погашен", Convert(fine, Fine(FineStatus.Redeemed)));
+            var statusText = new FineStatusValueConverter();
+            Assert.Equal("просрочен", Convert(statusText, Fine(FineStatus.NotPaid, overdue: true, discount: true, discountDays: 3)));
+            Assert.Equal("скидка 3 дня", Convert(statusText, Fine(FineStatus.NotPaid, discount: true, discountDays: 3, daysLeft: 10)));
+            Assert.Equal("остался 1 дн.", Convert(statusText, Fine(FineStatus.NotPaid, daysLeft: 1)));
+            Assert.Equal("осталось 3 дн.", Convert(statusText, Fine(FineStatus.NotPaid, daysLeft: 3)));
+            Assert.Equal("", Convert(statusText, Fine(FineStatus.NotPaid)));
+            Assert.Equal("оплачен", Convert(statusText, Fine(FineStatus.Paid)));
+            Assert.Equal("погашен", Convert(statusText, Fine(FineStatus.Redeemed)));
 
             var statuses = new[] { FineInfoStatus.NotPaidNormal, FineInfoStatus.Overdue, FineInfoStatus.Paid, FineInfoStatus.Redeemed };
             Assert.Equal(new object[] { "-", "просрочен", "оплачен", "погашен" }, statuses.Select(s => Convert(new StatusTextValueConverter(), s)));
@@ -47,11 +47,11 @@ namespace Fines.Tests.Droid
         [Fact]
         public void StatusColours()
         {
-            var fine = new FineStatusColorValueConverter();
-            Assert.Equal(Color.Rgb(255, 58, 46), Convert(fine, Fine(FineStatus.NotPaid, overdue: true, discount: true)));
-            Assert.Equal(Grey, Convert(fine, Fine(FineStatus.NotPaid, discount: true)));
-            Assert.Equal(Color.Rgb(255, 149, 1), Convert(fine, Fine(FineStatus.Paid)));
-            Assert.Equal(Grey, Convert(fine, Fine(FineStatus.Redeemed)));
+            var statusColour = new FineStatusColorValueConverter();
+            Assert.Equal(Color.Rgb(255, 58, 46), Convert(statusColour, Fine(FineStatus.NotPaid, overdue: true, discount: true)));
+            Assert.Equal(Grey, Convert(statusColour, Fine(FineStatus.NotPaid, discount: true)));
+            Assert.Equal(Color.Rgb(255, 149, 1), Convert(statusColour, Fine(FineStatus.Paid)));
+            Assert.Equal(Grey, Convert(statusColour, Fine(FineStatus.Redeemed)));
             Assert.Equal(Grey, Convert(new FineItemColorValueConverter(), true));
             Assert.Equal(Color.Black, Convert(new FineItemColorValueConverter(), false));
 

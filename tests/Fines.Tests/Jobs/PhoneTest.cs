@@ -51,9 +51,9 @@ namespace Fines.Tests.Jobs
         /// <summary>Quits the app once its database calls have ended: the next start must open its own.</summary>
         protected void StopApp()
         {
-            var connection = typeof(Db).GetField("_currentConnection", BindingFlags.NonPublic | BindingFlags.Static);
+            var currentConnectionField = typeof(Db).GetField("_currentConnection", BindingFlags.NonPublic | BindingFlags.Static);
             var end = DateTime.UtcNow.AddSeconds(10);
-            while (connection.GetValue(null) != null && DateTime.UtcNow < end)
+            while (currentConnectionField.GetValue(null) != null && DateTime.UtcNow < end)
                 Thread.Sleep(20);
             Phone.Stop();
         }
