@@ -154,7 +154,7 @@ namespace Fines.Core.ViewModels
                         Tracker.LogEvent("Pay.NotReadyToPayError");
 
                         // _fineIds still holds every requested id here, because narrowing happens
-                        // only on Confirmed. The singular text is used only when one fine was
+                        // only on ReadyToPay. The singular text is used only when one fine was
                         // requested.
                         await _userInteraction.AlertAsync(_fineIds.Length == 1
                             ? "Штраф невозможно оплатить в настоящее время, так как он недоступен в государственной системе платежей. Повторите попытку позже"

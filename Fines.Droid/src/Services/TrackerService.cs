@@ -113,9 +113,9 @@ namespace Fines.Droid.Services
             {
                 if (Timers.TryGetValue(eventKey, out sw))
                     Timers.Remove(eventKey);
-                if (InsightHandles.TryGetValue(eventKey, out var ith))
+                if (InsightHandles.TryGetValue(eventKey, out var insightsHandle))
                 {
-                    ith.Stop();
+                    insightsHandle.Stop();
                     InsightHandles.Remove(eventKey);
                 }
             }
