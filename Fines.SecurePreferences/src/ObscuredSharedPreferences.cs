@@ -18,7 +18,7 @@ namespace Fines.SecurePreferences
     public class ObscuredSharedPreferences : Java.Lang.Object, ISharedPreferences
     {
         private const string Utf8 = "utf-8";
-        private static char[] _secret;
+        private char[] _secret;
         private readonly bool _encryptKeys;
         private readonly ISharedPreferences _sharedPreferencesDelegate;
         private readonly Context _context;
@@ -80,7 +80,7 @@ namespace Fines.SecurePreferences
 
         public ICollection<string> GetStringSet(string key, ICollection<string> defValues)
         {
-            var interim = _sharedPreferencesDelegate.GetStringSet(EncryptKey(key), defValues);
+            var interim = _sharedPreferencesDelegate.GetStringSet(EncryptKey(key), null);
             return interim == null ? defValues : DecryptSet(interim);
         }
 
@@ -109,7 +109,7 @@ namespace Fines.SecurePreferences
                     object interim;
                     if (all.TryGetValue(str, out interim))
                     {
-                        unencryptedValues[decryptedKey] = Decrypt(interim.ToString());
+                        unencryptedValues[decryptedKey] = interim is ICollection<string> set ? DecryptSet(set) : Decrypt(interim.ToString());
                     }
                 }
                 return unencryptedValues;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -77,6 +78,35 @@ namespace Fines.Tests.SecurePreferences
 
             Assert.False(prefs.Contains("card_1"));
             Assert.Equal("other", prefs.GetString("card_2", ""));
+        }
+
+        [Fact]
+        public void PreferencesOpenedWithAnotherSecretLeaveTheFirstReadable()
+        {
+            var prefs = Open();
+            prefs.Edit().PutString("card_1", "token").Commit();
+
+            var other = new ObscuredPreferencesBuilder().SetApplication(_app)
+                .SetSharePrefFileName("other_preferences")
+                .SetSecret("another secret")
+                .CreateSharedPrefs();
+            other.Edit().PutString("pin", "12345").Commit();
+
+            Assert.Equal("token", prefs.GetString("card_1", ""));
+            Assert.Equal("12345", other.GetString("pin", ""));
+        }
+
+        [Fact]
+        public void StringSetsReadBackThroughGetStringSetAndAllAndAMissingOneGivesTheDefault()
+        {
+            var prefs = Open();
+            prefs.Edit().PutStringSet("cards", new[] { "card_1", "card_2" }).PutString("pin", "12345").Commit();
+
+            Assert.Equal(new[] { "card_1", "card_2" }, prefs.GetStringSet("cards", null).OrderBy(c => c));
+            Assert.Equal(new[] { "no cards" }, prefs.GetStringSet("missing", new[] { "no cards" }));
+            var all = prefs.All;
+            Assert.Equal(new[] { "card_1", "card_2" }, ((ICollection<string>)all["cards"]).OrderBy(c => c));
+            Assert.Equal("12345", all["pin"]);
         }
     }
 }
