@@ -2,6 +2,7 @@ using System.Linq;
 using Android.App;
 using Fines.Core;
 using Fines.Core.ViewModels;
+using Fines.Data.Repositories;
 using Fines.Data.Services;
 using MvvmCross.Platform;
 using Xunit;
@@ -85,6 +86,9 @@ namespace Fines.Tests.Jobs
             // The service follows the vehicle passport only: it finds that car's fines, none by a licence.
             var fines = PhoneApi().GetFinesAsync().GetAwaiter().GetResult();
             Assert.Equal(new long[] { 1001, 1002 }, fines.Select(f => f.Id).OrderBy(id => id));
+            // The plate typed on the first step is saved with the car.
+            var auto = Phone.Run(() => Mvx.Resolve<IDocumentRepository>()).GetAutos().GetAwaiter().GetResult().Single();
+            Assert.Equal("А123ВС77", auto.PlateNumber);
         }
 
         [Fact]
